@@ -1,0 +1,29 @@
+using System;
+using System.Data.SqlClient;
+using System.Windows.Forms;
+
+using MelvinixDataLib;
+using FerGlobals;
+using DevExpress.XtraEditors;
+using DevExpress.XtraReports.UI;
+using DevExpress.XtraGrid.Columns;
+
+using melvinix.Controllers;
+
+namespace ElviZo
+{
+	static class Program
+	{
+		/// <summary>
+		/// Windows Forms needs a single-threaded apartment for dialogs and the clipboard.
+		/// </summary>
+		[STAThread]
+		static void Main()
+		{
+			Application.EnableVisualStyles();
+			// Must run before any window is created, or it throws.
+			Application.SetCompatibleTextRenderingDefault(false);
+			Application.Run(new frmMainMyBonus());
+		}
+	}
+}
