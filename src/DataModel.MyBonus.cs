@@ -7,6 +7,70 @@ namespace ElviZo {
 	using System;
 	
 	/// <summary>
+	/// The module's own tables. The parameterless constructor opens the connection string
+	/// "MyBonus" of App.config through the ADO.NET provider that its providerName names.
+	/// </summary>
+	[global::System.Data.Linq.Mapping.DatabaseAttribute(Name="dbo")]
+	public partial class MyBonusDataContext : System.Data.Linq.DataContext
+	{
+		
+		private static System.Data.Linq.Mapping.MappingSource mappingSource = new AttributeMappingSource();
+		
+		public MyBonusDataContext() : 
+				base(OpenConnection("MyBonus"), mappingSource)
+		{
+		}
+		
+		private static IDbConnection OpenConnection(string name)
+		{
+			var setting = global::System.Configuration.ConfigurationManager.ConnectionStrings[name];
+			var connection = global::System.Data.Common.DbProviderFactories.GetFactory(setting.ProviderName).CreateConnection();
+			connection.ConnectionString = setting.ConnectionString;
+			return connection;
+		}
+		
+		public System.Data.Linq.Table<MBTransaction> MBTransactions
+		{
+			get
+			{
+				return this.GetTable<MBTransaction>();
+			}
+		}
+		
+		public System.Data.Linq.Table<MBTransactionDetail> MBTransactionDetails
+		{
+			get
+			{
+				return this.GetTable<MBTransactionDetail>();
+			}
+		}
+		
+		public System.Data.Linq.Table<MBConfiguration> MBConfigurations
+		{
+			get
+			{
+				return this.GetTable<MBConfiguration>();
+			}
+		}
+		
+		public System.Data.Linq.Table<DuplicateLoyaltyCard> DuplicateLoyaltyCards
+		{
+			get
+			{
+				return this.GetTable<DuplicateLoyaltyCard>();
+			}
+		}
+		
+		public System.Data.Linq.Table<RegionLookup> RegionLookups
+		{
+			get
+			{
+				return this.GetTable<RegionLookup>();
+			}
+		}
+	}
+	
+	/// <summary>
 	/// Maps one row of dbo.MBTransactions. The two change events let a LINQ to SQL DataContext take
 	/// a copy of the original values before a change, so only edited columns go into the UPDATE.
 	/// </summary>
@@ -995,5 +1059,398 @@ namespace ElviZo {
 				this.PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
 			}
 		}
+	}
+
+	/// <summary>
+	/// Maps one line of dbo.MBTransactionDetail. A line belongs to its MBTransaction only through
+	/// InvoiceNumber; Amount is in cents.
+	/// </summary>
+	[global::System.Data.Linq.Mapping.TableAttribute(Name="dbo.MBTransactionDetail")]
+	public class MBTransactionDetail : INotifyPropertyChanging, INotifyPropertyChanged
+	{
+		
+		private static PropertyChangingEventArgs emptyChangingEventArgs = new PropertyChangingEventArgs(String.Empty);
+		
+		private int _ID;
+		
+		private string _InvoiceNumber;
+		
+		private int _LineNumber;
+		
+		private int _Amount;
+		
+		private string _Description;
+		
+		private string _ProductClass;
+		
+		private string _ProductCode;
+		
+		private int _Quantity;
+		
+		private double _PointsEarned;
+		
+		private double _CurrencyValue;
+		
+		public MBTransactionDetail()
+		{
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ID", AutoSync=AutoSync.OnInsert, DbType="Int NOT NULL IDENTITY", IsPrimaryKey=true, IsDbGenerated=true)]
+		public int ID
+		{
+			get
+			{
+				return this._ID;
+			}
+			set
+			{
+				if ((this._ID != value))
+				{
+					this.SendPropertyChanging();
+					this._ID = value;
+					this.SendPropertyChanged("ID");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_InvoiceNumber", DbType="NVarChar(50) NOT NULL", CanBeNull=false)]
+		public string InvoiceNumber
+		{
+			get
+			{
+				return this._InvoiceNumber;
+			}
+			set
+			{
+				if ((this._InvoiceNumber != value))
+				{
+					this.SendPropertyChanging();
+					this._InvoiceNumber = value;
+					this.SendPropertyChanged("InvoiceNumber");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_LineNumber", DbType="Int NOT NULL")]
+		public int LineNumber
+		{
+			get
+			{
+				return this._LineNumber;
+			}
+			set
+			{
+				if ((this._LineNumber != value))
+				{
+					this.SendPropertyChanging();
+					this._LineNumber = value;
+					this.SendPropertyChanged("LineNumber");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Amount", DbType="Int NOT NULL")]
+		public int Amount
+		{
+			get
+			{
+				return this._Amount;
+			}
+			set
+			{
+				if ((this._Amount != value))
+				{
+					this.SendPropertyChanging();
+					this._Amount = value;
+					this.SendPropertyChanged("Amount");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Description", DbType="NVarChar(MAX)")]
+		public string Description
+		{
+			get
+			{
+				return this._Description;
+			}
+			set
+			{
+				if ((this._Description != value))
+				{
+					this.SendPropertyChanging();
+					this._Description = value;
+					this.SendPropertyChanged("Description");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ProductClass", DbType="NVarChar(50)")]
+		public string ProductClass
+		{
+			get
+			{
+				return this._ProductClass;
+			}
+			set
+			{
+				if ((this._ProductClass != value))
+				{
+					this.SendPropertyChanging();
+					this._ProductClass = value;
+					this.SendPropertyChanged("ProductClass");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_ProductCode", DbType="NVarChar(50)")]
+		public string ProductCode
+		{
+			get
+			{
+				return this._ProductCode;
+			}
+			set
+			{
+				if ((this._ProductCode != value))
+				{
+					this.SendPropertyChanging();
+					this._ProductCode = value;
+					this.SendPropertyChanged("ProductCode");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_Quantity", DbType="Int NOT NULL")]
+		public int Quantity
+		{
+			get
+			{
+				return this._Quantity;
+			}
+			set
+			{
+				if ((this._Quantity != value))
+				{
+					this.SendPropertyChanging();
+					this._Quantity = value;
+					this.SendPropertyChanged("Quantity");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_PointsEarned", DbType="Float NOT NULL")]
+		public double PointsEarned
+		{
+			get
+			{
+				return this._PointsEarned;
+			}
+			set
+			{
+				if ((this._PointsEarned != value))
+				{
+					this.SendPropertyChanging();
+					this._PointsEarned = value;
+					this.SendPropertyChanged("PointsEarned");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_CurrencyValue", DbType="Float NOT NULL")]
+		public double CurrencyValue
+		{
+			get
+			{
+				return this._CurrencyValue;
+			}
+			set
+			{
+				if ((this._CurrencyValue != value))
+				{
+					this.SendPropertyChanging();
+					this._CurrencyValue = value;
+					this.SendPropertyChanged("CurrencyValue");
+				}
+			}
+		}
+		
+		public event PropertyChangingEventHandler PropertyChanging;
+		
+		public event PropertyChangedEventHandler PropertyChanged;
+		
+		protected virtual void SendPropertyChanging()
+		{
+			if ((this.PropertyChanging != null))
+			{
+				this.PropertyChanging(this, emptyChangingEventArgs);
+			}
+		}
+		
+		protected virtual void SendPropertyChanged(String propertyName)
+		{
+			if ((this.PropertyChanged != null))
+			{
+				this.PropertyChanged(this, new PropertyChangedEventArgs(propertyName));
+			}
+		}
+	}
+
+	/// <summary>
+	/// Read shape of dbo.RegionLookup: one row per postal place with its province, district and town.
+	/// Only queried, so it has no primary key and no change events.
+	/// </summary>
+	[global::System.Data.Linq.Mapping.TableAttribute(Name="dbo.RegionLookup")]
+	public class RegionLookup
+	{
+		
+		private string _PROVCODE;
+		
+		private string _PROVNAME;
+		
+		private string _DISTCODE;
+		
+		private string _TOWNCODE;
+		
+		private string _TOWNNAME;
+		
+		private string _PLACECODE;
+		
+		private string _PLACENAME;
+		
+		private string _BOXCODE;
+		
+		public RegionLookup()
+		{
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_PROVCODE", DbType="NVarChar(100)")]
+		public string PROVCODE
+		{
+			get
+			{
+				return this._PROVCODE;
+			}
+			set
+			{
+				if ((this._PROVCODE != value))
+				{
+					this._PROVCODE = value;
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_PROVNAME", DbType="NVarChar(100)")]
+		public string PROVNAME
+		{
+			get
+			{
+				return this._PROVNAME;
+			}
+			set
+			{
+				if ((this._PROVNAME != value))
+				{
+					this._PROVNAME = value;
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_DISTCODE", DbType="NVarChar(100)")]
+		public string DISTCODE
+		{
+			get
+			{
+				return this._DISTCODE;
+			}
+			set
+			{
+				if ((this._DISTCODE != value))
+				{
+					this._DISTCODE = value;
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_TOWNCODE", DbType="NVarChar(100)")]
+		public string TOWNCODE
+		{
+			get
+			{
+				return this._TOWNCODE;
+			}
+			set
+			{
+				if ((this._TOWNCODE != value))
+				{
+					this._TOWNCODE = value;
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_TOWNNAME", DbType="NVarChar(100)")]
+		public string TOWNNAME
+		{
+			get
+			{
+				return this._TOWNNAME;
+			}
+			set
+			{
+				if ((this._TOWNNAME != value))
+				{
+					this._TOWNNAME = value;
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_PLACECODE", DbType="NVarChar(100)")]
+		public string PLACECODE
+		{
+			get
+			{
+				return this._PLACECODE;
+			}
+			set
+			{
+				if ((this._PLACECODE != value))
+				{
+					this._PLACECODE = value;
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_PLACENAME", DbType="NVarChar(100)")]
+		public string PLACENAME
+		{
+			get
+			{
+				return this._PLACENAME;
+			}
+			set
+			{
+				if ((this._PLACENAME != value))
+				{
+					this._PLACENAME = value;
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_BOXCODE", DbType="NVarChar(100)")]
+		public string BOXCODE
+		{
+			get
+			{
+				return this._BOXCODE;
+			}
+			set
+			{
+				if ((this._BOXCODE != value))
+				{
+					this._BOXCODE = value;
+				}
+			}
+		}
+		
 	}
 }
