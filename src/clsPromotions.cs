@@ -343,7 +343,7 @@ namespace ElviZo
                                 Promotion promo = new Promotion();
                                 promo.BeginDate = DateTime.ParseExact(Prom.beginDate, "yyyy-MM-dd\"T\"HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture);
                                 promo.BillingPartnerID = Prom.billingPartnerId;
-                                promo.BillingPartnerName = Prom.billingPartnerId;
+                                promo.BillingPartnerName = Prom.billingPartnerName;
                                 promo.BonusFactor = (decimal)Prom.bonusFactor;
                                 promo.CalcMethod = Prom.calcMethod;
                                 promo.CalcMethodDescription = Prom.calcMethodDescription;
