@@ -10,6 +10,30 @@ namespace ElviZo.Tests
     public class PointOfSaleTests
     {
         [Fact]
+        public void Redemption_from_a_payment_is_sent_recorded_and_invoiced()
+        {
+            const string card = "100000001"; // seeded with 300 MYBO points in stubs/LoyaltyServices/members.txt
+            string receipt = "RC9" + DateTime.Now.Ticks % 1000000 + "0";
+            Func<int> mybo = () => clsClientRegistration.BalanceEnquiryNew(card, out _).Single(p => p.communityId == "MYBO").availUnits;
+            int before = mybo();
+
+            var response = clsLoadTransaction.CreateRedeemTransactionFromPayment(receipt, "C001", card, card, 6.00, clsLoadTransaction.Community.MYBO);
+
+            Assert.Equal("OK", response[0]);
+            Assert.Equal(before - 100, mybo());
+            using (var db = new MyBonusDataContext())
+            {
+                var row = db.MBTransactions.Single(x => x.InvoiceNumber == receipt);
+                Assert.Equal(("Redemption", 600.0, "MYBO", response[1]), (row.TransactionType, row.Amount, row.CommunityID, row.Response1));
+                var detail = db.MBTransactionDetails.Single(x => x.InvoiceNumber == receipt);
+                Assert.Equal(("REDEEM", 600), (detail.ProductCode, detail.Amount));
+                Assert.True(row.Invoiced);
+                using (var pos = new MelvinixDataContext())
+                    Assert.Equal("MBRED", pos.InvoiceLines.Single(x => x.InvoiceNumber == row.RedemptionInvoiceNumber).PartNumber);
+            }
+        }
+
+        [Fact]
         public void Redemption_invoice_raises_invoice_payment_and_journal_and_marks_the_redemption_invoiced()
         {
             Ledger.Clear();
