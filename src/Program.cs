@@ -3,12 +3,9 @@ using System.Data.SqlClient;
 using System.Windows.Forms;
 
 using MelvinixDataLib;
-using FerGlobals;
 using DevExpress.XtraEditors;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraGrid.Columns;
-
-using melvinix.Controllers;
 
 namespace ElviZo
 {
