@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using MelvinixCore;
-using MelvinixCore.Printing;
 using MelvinixDataLib;
 using DevExpress;
 using DevExpress.XtraEditors;

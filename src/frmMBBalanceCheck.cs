@@ -1,5 +1,4 @@
 using MelvinixDataLib;
-using MelvinixInvMan;
 using ElviZo.LoadTransactionsService;
 using System;
 using System.Collections.Generic;
