@@ -64,7 +64,7 @@ namespace ElviZo
         {
             // The slip prints from BD, which this form never fills, together with the current card
             // number.
-            MelvinixPrinting.Classes.Receipts.PrintLoyaltyPointReceipt(this.BD, this.LoyaltyCardNumber);
+            LoyaltyReceipts.PrintLoyaltyPointReceipt(this.BD, this.LoyaltyCardNumber);
         }
 
         #region BackGround Worker for MyBonus
