@@ -718,12 +718,12 @@ namespace ElviZo
                             else if (item.Sum(x => x.Quantity) > (double)item.Sum(x => x.CreditQty))
                             {
                                 TDetail[Count] = new TransDetail();
-                                // Both factors are rounded to whole numbers before multiplying,
-                                // halves going to the even neighbour. Example: quantity 3, credit
-                                // quantity 1 and unit price 12.60 give 2 × 13 × 100 = 2600 cents.
+                                // The net quantity is rounded to a whole number, halves going to
+                                // the even neighbour, and priced in cents. Example: quantity 3,
+                                // credit quantity 1 and unit price 12.60 give 2 × 1260 = 2520 cents.
                                 // A group with no net quantity left after credits produces no
                                 // line.
-                                TDetail[Count].amount = Convert.ToInt32(item.Sum(x => x.Quantity) - (double)item.Sum(x => x.CreditQty)) * Convert.ToInt32(item.Key.UnitPrice) * 100;
+                                TDetail[Count].amount = Convert.ToInt32(Convert.ToInt32(item.Sum(x => x.Quantity) - (double)item.Sum(x => x.CreditQty)) * item.Key.UnitPrice * 100);
                                 TDetail[Count].description = item.Key.Description;
                                 TDetail[Count].linenumber = Count + 1;
                                 TDetail[Count].productClass = MBConfig.ProductClassID;
@@ -806,7 +806,7 @@ namespace ElviZo
                         if (item.Sum(x => x.Quantity) > (double)item.Sum(x => x.CreditQty))
                         {
                             TDetail[Count] = new TransDetail();
-                            TDetail[Count].amount = Convert.ToInt32(item.Sum(x => x.Quantity) - (double)item.Sum(x => x.CreditQty)) * Convert.ToInt32(item.Key.UnitPrice) * 100;
+                            TDetail[Count].amount = Convert.ToInt32(Convert.ToInt32(item.Sum(x => x.Quantity) - (double)item.Sum(x => x.CreditQty)) * item.Key.UnitPrice * 100);
                             TDetail[Count].description = item.Key.Description;
                             TDetail[Count].linenumber = Count + 1;
                             TDetail[Count].productClass = MBConfig.ProductClassID;
