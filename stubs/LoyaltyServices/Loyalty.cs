@@ -38,15 +38,19 @@ namespace LoyaltyServices
         readonly Dictionary<string, Member> members = new Dictionary<string, Member>();
         readonly HashSet<string> processed = new HashSet<string>();
         readonly Dictionary<string, PT.Promotion> promotions = new Dictionary<string, PT.Promotion>();
-        int lastCard, lastPromotion;
+        int lastCard;
+        // Promotion ids go on from the start time, so they stay unique across restarts as the provider's do.
+        int lastPromotion = (int)(DateTime.UtcNow - new DateTime(2024, 1, 1)).TotalSeconds;
 
-        /// <summary>Seed lines: card, ID number, gender, given name, surname, opening points for WMAN MYBO AGRI.</summary>
+        /// <summary>Seed lines: card, ID number, gender, given name, surname, opening points for WMAN MYBO AGRI, cell number.</summary>
         public Loyalty(string seedFile)
         {
             foreach (var line in File.ReadAllLines(seedFile).Where(l => l.Trim() != "" && !l.StartsWith("#")))
             {
                 var f = line.Split((char[])null, StringSplitOptions.RemoveEmptyEntries);
                 var m = Store(f[0], new MP.ProfileResponse { nationalIdNum = f[1], gender = f[2], givenNames = f[3], surname = f[4] });
+                if (f[8] != "-")
+                    m.Profile.personTelephone = new[] { new MP.telephone { telephoneType = "CELL", telephoneNumber = f[8], smsable = true } };
                 for (int i = 0; i < 3; i++)
                 {
                     if (f[5 + i] == "-")
@@ -202,7 +206,7 @@ namespace LoyaltyServices
             {
                 bool created = string.IsNullOrEmpty(p.promotionId);
                 if (created)
-                    p.promotionId = "PR" + (++lastPromotion).ToString("D6");
+                    p.promotionId = "PR" + ++lastPromotion;
                 promotions[p.promotionId] = p;
                 reply.responseCode = "OK";
                 reply.responseMessage = (created ? "Promotion created: " : "Promotion updated: ") + p.promotionId;
