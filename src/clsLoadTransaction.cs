@@ -1282,9 +1282,9 @@ namespace ElviZo
         }
 
         /// <summary>
-        /// Sends a refund for a duplicate card. The amount sent is derived from Amount, while the
-        /// local header row records Amount in cents. The receipt number has "3" appended before
-        /// stripping, giving a sequence number separate from the original receipt's.
+        /// Sends a refund for a duplicate card. The amount sent and recorded is Amount in cents. The
+        /// receipt number has "3" appended before stripping, giving a sequence number separate from
+        /// the original receipt's.
         /// </summary>
         public static string[] CreateRefundDuplicateTransaction(string ReceiptNumber, string CustomerNumber, string LoyaltyCardNumber, double Amount, Community communityId)
         {
@@ -1297,10 +1297,9 @@ namespace ElviZo
             string AuthK = UniqueID.GetUniqueIDAPIid(LoyaltyCardNumber, MBConfig.AuthKStart, MBConfig.AuthKEnd);
             int Count = 0;
             int TotalAmount = Convert.ToInt32(Amount * 100);
-            // Example: Amount 30 gives TotalAmount 3000 and RefundDupAmount (3000 / 3) × 100 =
-            // 100000. Once Amount exceeds about 644,245, the result no longer fits in an int and
-            // Convert.ToInt32 throws OverflowException.
-            int RefundDupAmount = Convert.ToInt32((((Amount * 100) / 3) * 100));
+            // The service, the header and the detail all get the amount entered, in cents:
+            // Amount 30 gives 3000.
+            int RefundDupAmount = TotalAmount;
 
             using (MelvinixDataContext FDBContext = new MelvinixDataContext())
             {
@@ -1318,8 +1317,8 @@ namespace ElviZo
                 LTH = new ClientLoadTransactionHeader() { amount = Convert.ToInt32(RefundDupAmount), attendant = melvinix.PubClass.PUserName, authkey = AuthK, apiid = MBConfig.ApiId, cardNumber = LoyaltyCardNumber, language = "en", receiptDateTime = System.DateTime.Now, receiptNumber = Convert.ToInt32(InvNum).ToString(), sequenceNumber = Convert.ToInt32(InvNum), terminalID = MBConfig.TerminalID, communityId = communityId.ToString(), productId = communityId.ToString() };
                 TDetail = TDetail.Where(x => x != null).ToArray();
                 Response = LoadTransaction(CreateLoadTransaction(LTH, TDetail, LoadTransactionsService.transactionTypes.Refund));
-                // This runs after the request has gone out, so only the local header's Amount
-                // changes; the service and the local detail row both keep RefundDupAmount.
+                // This runs after the request has gone out and gives the local header the same
+                // cents that the service and the local detail row got.
                 LTH.amount = TotalAmount;
                 InsertLocalTransaction(CustomerNumber, ReceiptNumber, Response, LTH, TDetail, LoadTransactionsService.transactionTypes.Refund);
             }

@@ -62,7 +62,7 @@ namespace ElviZo
 
         private void btnPrint_Click(object sender, EventArgs e)
         {
-            // The slip prints from BD, which this form never fills, together with the current card
+            // The slip prints from BD, filled by the balance lookup, together with the current card
             // number.
             LoyaltyReceipts.PrintLoyaltyPointReceipt(this.BD, this.LoyaltyCardNumber);
         }
@@ -97,6 +97,7 @@ namespace ElviZo
                     // RunWorkerCompleted; index 0 holds the status, and index 1 is read only when
                     // it is not "OK".
                     this.MPBalanceList = clsClientRegistration.BalanceEnquiryNew(this.LoyaltyCardNumber, out this.Response);
+                    this.BD = clsLoadTransaction.BalanceEnquiry(this.LoyaltyCardNumber, out _);
                 }
                 catch (Exception)
                 {
