@@ -16,7 +16,6 @@ namespace ElviZo.Reports
         public rptRedemptionAnalysis()
         {
             Parameters.Add(new Parameter { Name = "TType" });
-            DataSource = bsData;
         }
     }
 }
