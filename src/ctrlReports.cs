@@ -1,7 +1,6 @@
 using DevExpress.XtraEditors;
 using MelvinixCore;
 using MelvinixDataLib;
-using MelvinixInvMan;
 using MelvinixPrinting;
 using VeldeVex;
 using System;
