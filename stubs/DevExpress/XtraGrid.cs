@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
+using System.Reflection;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using DevExpress.Data;
@@ -282,6 +283,8 @@ namespace DevExpress.XtraGrid.Views.Grid
             RowHeadersVisible = false, SelectionMode = DataGridViewSelectionMode.FullRowSelect, MultiSelect = false
         };
         readonly Label footer = new Label { Dock = DockStyle.Bottom, Height = 20, Visible = false, TextAlign = ContentAlignment.MiddleRight };
+        static readonly FieldInfo ListPosition = typeof(CurrencyManager).GetField("listposition", BindingFlags.Instance | BindingFlags.NonPublic);
+        BindingSource clampedSource;
         int focusedRow = GridControl.InvalidRowHandle;
         bool initializing, binding;
         IBindingList boundList;
@@ -388,6 +391,13 @@ namespace DevExpress.XtraGrid.Views.Grid
                 return;
             if (boundList != null)
                 boundList.ListChanged -= ListChanged;
+            // Mono's DataGridView moves to a BindingSource's old position when its list is replaced by
+            // a shorter one, and fails; the position is brought within the new list before the grid reads it.
+            if (dataSource is BindingSource bs && bs != clampedSource)
+            {
+                clampedSource = bs;
+                bs.CurrencyManager.ListChanged += (s, e) => { if (bs.Position >= bs.Count) ListPosition.SetValue(bs.CurrencyManager, bs.Count - 1); };
+            }
             binding = true;
             grid.DataSource = null;
             grid.DataSource = dataSource;
