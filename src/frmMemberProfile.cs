@@ -391,6 +391,8 @@ namespace ElviZo
                     btnGetProfile.Visible = true;
                     break;
             }
+            // Shows the card set on MCO above in txtCardNumber.
+            bsMemberCommObject.ResetBindings(false);
 
         }
         #region Update
@@ -407,6 +409,9 @@ namespace ElviZo
             // MPR is the object bound to bsProfileResponse, so on-screen edits are already in it.
             MPU.memberCommObject = MCO;
             MPU.memberProfileObject = MPR;
+            // The grids hold the addresses and numbers, with any added ones.
+            MPR.personAddress = bsAddress.Cast<address>().ToArray();
+            MPR.personTelephone = bsTelephone.Cast<telephone>().ToArray();
 
             Response = clsClientRegistration.MemberProfileUpdate(MPU);
 
@@ -579,16 +584,17 @@ namespace ElviZo
                 // lookup.
                 MPR.gender = MPR.gender.Trim();
 
-                // The address and phone grids are rebound only when the service returned those
-                // arrays. Otherwise they keep their previous data source.
+                // The address and phone grids are rebound, to lists that rows can be added to, only
+                // when the service returned those arrays. Otherwise they keep their previous data
+                // source.
                 if (MPR.personAddress != null)
                 {
-                    bsAddress.DataSource = MPR.personAddress;
+                    bsAddress.DataSource = MPR.personAddress.ToList();
                 }
 
                 if (MPR.personTelephone != null)
                 {
-                    bsTelephone.DataSource = MPR.personTelephone;
+                    bsTelephone.DataSource = MPR.personTelephone.ToList();
                 }
 
                 string MPRMemNo = MPResp.memberProfileResponse.newMembershipNumber;

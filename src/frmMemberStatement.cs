@@ -154,7 +154,7 @@ namespace ElviZo
 
                     // Rows are sorted ascending by transactionDate; the BindingSource feeds the
                     // grid, whose columns bind by field name to MemberStatement properties.
-                    bsMemberStatement.DataSource = MPResp.memberStatementResponse.statements.OrderBy(x => x.transactionDate);
+                    bsMemberStatement.DataSource = MPResp.memberStatementResponse.statements.OrderBy(x => x.transactionDate).ToList();
                 }
 
             }
@@ -174,7 +174,7 @@ namespace ElviZo
             // parameters are looked up by name, so renaming a report parameter needs the same
             // change here.
             Reports.rptMemStatement report = new Reports.rptMemStatement();
-            report.bsData.DataSource = MPResp.memberStatementResponse.statements.OrderBy(x => x.transactionDate);
+            report.bsData.DataSource = MPResp.memberStatementResponse.statements.OrderBy(x => x.transactionDate).ToList();
             report.Parameters["InvP"].Value = TotalInvoiceP;
             report.Parameters["InvR"].Value = TotalInvoiceR;
             report.Parameters["AccPayP"].Value = TotalAccPaymentsP;

@@ -19,7 +19,11 @@ namespace DevExpress.XtraEditors
     public enum ImageLocation { Default, MiddleCenter }
     public enum RadioGroupItemsLayout { Default, Column, Flow }
 
-    public class XtraForm : Form { }
+    public class XtraForm : Form
+    {
+        /// <summary>Mono has no ContainerControl.Validate, and its EndCurrentEdit does not write bound editors back as .NET's does: validating them all does.</summary>
+        public new bool Validate() => ValidateChildren();
+    }
 
     public class XtraUserControl : UserControl { }
 
