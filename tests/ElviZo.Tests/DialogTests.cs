@@ -73,7 +73,11 @@ namespace ElviZo.Tests
         public static bool Idle(Form form) => form.GetType().GetFields(Hidden).Select(f => f.GetValue(form)).OfType<BackgroundWorker>().All(w => !w.IsBusy);
     }
 
-    /// <summary>The dialogs, opened as the transactions and reports screens open them (or typed into, where no screen hands a value in).</summary>
+    /// <summary>
+    /// The dialogs, opened as the transactions and reports screens open them; a card or receipt is
+    /// then typed where the job starts from one. No screen opens the late redemption without a
+    /// receipt and card, the only way to its card scan: that test opens it as it is.
+    /// </summary>
     public class DialogTests
     {
         static string Text(Control form, string name) => Field<Control>(form, name).Text;
@@ -105,7 +109,7 @@ namespace ElviZo.Tests
         [Fact]
         public void Balance_check_of_a_typed_card_refuses_an_unknown_one()
         {
-            var form = new frmMBBalanceCheck();
+            var form = new frmMBBalanceCheck { AutoCheck = true, LoyaltyCardNumber = "100000001" };
             string[] shown = null;
             var user = new User()
                 .Then(form, () => Type(form, "txtCardNumber", "999999999", enter: true))
@@ -248,7 +252,7 @@ namespace ElviZo.Tests
         [Fact]
         public void Member_profile_update_sends_birth_date_from_ID_and_added_address_and_phone()
         {
-            var form = new frmMemberProfile();
+            var form = new frmMemberProfile { RegFrom = clsClientRegistration.RegistrationFrom.Transactions, LoyaltyCardNumber = "100000003" };
             var user = new User()
                 .Then(form, () => Type(form, "txtCardNumber", "100000001", enter: true))
                 .Then(form, () =>
@@ -288,7 +292,7 @@ namespace ElviZo.Tests
             {
                 db.Payments.InsertOnSubmit(new MelvinixDataLib.Payment
                 {
-                    Receipt_Number = "RC" + number, InvoiceNumber = "INV" + number, PaymentDate = DateTime.Now, CustomerNumber = "C001", CustomerName = "Johan Botha",
+                    Receipt_Number = "RC" + number, InvoiceNumber = "INV" + number, PaymentDate = DateTime.Now, CustomerNumber = "C001", CustomerName = "Loyalty member",
                     AmountDue = due, AmountPaid = due + 1, Cash = (float)due, CreditCard = 1, Cheque = 0, Voucher = 0, BankTransfer = 0, Payment_Type = "Cash",
                 });
                 db.SubmitChanges();
@@ -299,7 +303,7 @@ namespace ElviZo.Tests
         [Fact]
         public void Late_redemption_of_a_typed_receipt_scans_the_card_redeems_MYBO_then_WMAN_and_updates_the_payment()
         {
-            const string card = "100000001";
+            const string card = "100000004"; // its MYBO points are all redeemed here
             string number = Payment(card, out double due);
             int wmanBefore = Units(card, "WMAN");
             var form = new frmLateRedemption();
