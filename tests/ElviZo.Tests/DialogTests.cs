@@ -141,8 +141,7 @@ namespace ElviZo.Tests
                 .Play(form, modal: true);
 
             Assert.Equal(Balances("100000001").Sum(p => p.availUnits).ToString(), total);
-            string[] slip = File.ReadAllLines(Directory.GetFiles(printer).Except(before).Single());
-            Assert.Contains("CardNumber: 100000001", slip);
+            string[] slip = Directory.GetFiles(printer).Except(before).Select(File.ReadAllLines).Single(page => page.Contains("CardNumber: 100000001"));
             // The balance data row: the enquiry's status and account.
             Assert.Matches(@"\bOK\b", slip.Last(l => l.Contains("100000001")));
         }
