@@ -39,8 +39,8 @@ namespace ElviZo.Tests
         /// <summary>Shows the dialog as its screen does and plays the steps; the last one closes it.</summary>
         public void Play(Form dialog, bool modal)
         {
-            var context = new WindowsFormsSynchronizationContext();
-            SynchronizationContext.SetSynchronizationContext(context);
+            OnWindowThread();
+            var context = SynchronizationContext.Current;
             int next = 0;
             Exception error = null;
             DateTime end = DateTime.Now.AddSeconds(60);

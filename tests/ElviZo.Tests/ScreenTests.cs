@@ -116,6 +116,7 @@ namespace ElviZo.Tests
         /// <summary>Hosts the screen in a window, as the main window does.</summary>
         static Form Open(out ctrlTransactions screen)
         {
+            Screens.OnWindowThread();
             screen = new ctrlTransactions { Dock = DockStyle.Fill };
             var form = new Form { Width = 1100, Height = 500 };
             form.Controls.Add(screen);

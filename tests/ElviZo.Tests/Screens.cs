@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -13,6 +14,42 @@ namespace ElviZo.Tests
     /// </summary>
     static class Screens
     {
+        /// <summary>Makes the test's thread a window thread with the context below; call it before a window is made.</summary>
+        public static void OnWindowThread()
+        {
+            WindowsFormsSynchronizationContext.AutoInstall = false;
+            if (!(SynchronizationContext.Current is WindowThread))
+                SynchronizationContext.SetSynchronizationContext(new WindowThread());
+        }
+
+        /// <summary>
+        /// The window thread's context. Under Mono a service call made on a thread with a window
+        /// context waits for an await inside System.Net that continues on that context; the call
+        /// blocks the thread that would run it, so it lasts its whole timeout when the machine is
+        /// slow. So the awaits of other assemblies (the framework's, the test runner's) continue on
+        /// the thread pool, as with no context; the rest (background workers' completions, the
+        /// module's own awaits) on the window thread.
+        /// </summary>
+        sealed class WindowThread : SynchronizationContext
+        {
+            readonly SynchronizationContext window = new WindowsFormsSynchronizationContext();
+            static readonly Assembly[] Windowed = { typeof(UniqueID).Assembly, typeof(Screens).Assembly };
+
+            public override void Post(SendOrPostCallback callback, object state)
+            {
+                object runner = (state as Action)?.Target;
+                object machine = runner?.GetType().GetField("m_stateMachine", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(runner);
+                if (machine != null && !Windowed.Contains(machine.GetType().Assembly))
+                    ThreadPool.QueueUserWorkItem(_ => callback(state));
+                else
+                    window.Post(callback, state);
+            }
+
+            public override void Send(SendOrPostCallback callback, object state) => window.Send(callback, state);
+
+            public override SynchronizationContext CreateCopy() => this;
+        }
+
         public static T Field<T>(object owner, string name)
         {
             return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(owner);
@@ -26,7 +63,7 @@ namespace ElviZo.Tests
         {
             var seen = new HashSet<Form>(Application.OpenForms.Cast<Form>());
             var queue = new Queue<Action<Form>>(answers);
-            var timer = new Timer { Interval = 50 };
+            var timer = new System.Windows.Forms.Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
                 Form form = Application.OpenForms.Cast<Form>().LastOrDefault(f => !seen.Contains(f) && f.Visible);

@@ -16,19 +16,27 @@ namespace ElviZo.Tests
     /// </summary>
     public class TransactionsScreenTests : IDisposable
     {
-        readonly frmMainMyBonus main = new frmMainMyBonus();
-        readonly ctrlTransactions screen;
+        frmMainMyBonus main;
 
-        public TransactionsScreenTests()
+        /// <summary>The screen in the main window, made when the test first uses it, on the test's window thread.</summary>
+        ctrlTransactions screen
         {
-            screen = Field<ctrlTransactions>(main, "Transactions");
-            main.Show();
-            Application.DoEvents();
+            get
+            {
+                if (main == null)
+                {
+                    OnWindowThread();
+                    main = new frmMainMyBonus();
+                    main.Show();
+                    Application.DoEvents();
+                }
+                return Field<ctrlTransactions>(main, "Transactions");
+            }
         }
 
         public void Dispose()
         {
-            main.Dispose();
+            main?.Dispose();
         }
 
         /// <summary>The test's own day (at 10:00), cleared of the rows an earlier run left.</summary>
