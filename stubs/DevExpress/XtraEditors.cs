@@ -23,6 +23,17 @@ namespace DevExpress.XtraEditors
     {
         /// <summary>Mono has no ContainerControl.Validate, and its EndCurrentEdit does not write bound editors back as .NET's does: validating them all does.</summary>
         public new bool Validate() => ValidateChildren();
+
+        /// <summary>
+        /// The module's dialogs close with Dispose(); Mono then leaves the windows that their modal
+        /// loop disabled disabled. Ending the loop first, as .NET does, enables them again.
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && Modal && DialogResult == DialogResult.None)
+                DialogResult = DialogResult.Cancel;
+            base.Dispose(disposing);
+        }
     }
 
     public class XtraUserControl : UserControl { }

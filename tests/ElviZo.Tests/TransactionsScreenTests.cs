@@ -264,9 +264,11 @@ namespace ElviZo.Tests
             var grid = List("Accruals", day);
             frmMemberProfile profile = null;
 
-            Answering(() => ClickCell(grid, RowOf(grid, row), "colViewProfile"), f => { profile = (frmMemberProfile)f; f.Close(); });
+            Answering(() => ClickCell(grid, RowOf(grid, row), "colViewProfile"), f => { profile = (frmMemberProfile)f; Field<Button>(f, "btnCloseInvForm").PerformClick(); });
 
             Assert.Equal((clsClientRegistration.RegistrationFrom.Transactions, "100000002"), (profile.RegFrom, profile.LoyaltyCardNumber));
+            // Its Close button disposes it: the main window must take input again.
+            Assert.True(main.Enabled);
         }
 
         [Fact]
