@@ -50,7 +50,7 @@ namespace ElviZo.Tests
                     if (window.GetType().Name == "MessageBoxForm")
                     {
                         // Mono's message box draws its text; it keeps it in this field.
-                        Messages.Add((string)window.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(window));
+                        Messages.Add(Screens.Field<string>(window, "msgbox_text"));
                         window.Controls.OfType<Button>().First().PerformClick();
                         continue;
                     }
@@ -65,7 +65,7 @@ namespace ElviZo.Tests
                 }
             }
 
-            public T Field<T>(string name) => (T)typeof(ctrlReports).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Reports);
+            public T Field<T>(string name) => Screens.Field<T>(Reports, name);
 
             public void Until(Func<bool> done)
             {
@@ -109,9 +109,7 @@ namespace ElviZo.Tests
             {
                 Focus(view, row);
                 DataGridView cells = Cells(Field<GridView>(view));
-                int column = cells.Columns.Cast<DataGridViewColumn>().Single(c => c.DataPropertyName == field).Index;
-                var e = new DataGridViewCellMouseEventArgs(column, row, 1, 1, new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0));
-                typeof(DataGridView).GetMethod("OnCellMouseClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(cells, new object[] { e });
+                Screens.ClickCell(cells, row, cells.Columns.Cast<DataGridViewColumn>().Single(c => c.DataPropertyName == field).Name);
             }
 
             /// <summary>A right click in a view, then the item of the menu that opens.</summary>
