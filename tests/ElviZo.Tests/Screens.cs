@@ -32,7 +32,12 @@ namespace ElviZo.Tests
         /// </summary>
         sealed class WindowThread : SynchronizationContext
         {
-            readonly SynchronizationContext window = new WindowsFormsSynchronizationContext();
+            // Mono's WindowsFormsSynchronizationContext posts to the thread that first made one, so
+            // that a test that runs on another thread would never get its posts: a control of this
+            // thread takes them instead.
+            readonly Control window = new Control();
+
+            public WindowThread() { window.CreateControl(); }
             static readonly Assembly[] Windowed = { typeof(UniqueID).Assembly, typeof(Screens).Assembly };
 
             public override void Post(SendOrPostCallback callback, object state)
@@ -42,10 +47,10 @@ namespace ElviZo.Tests
                 if (machine != null && !Windowed.Contains(machine.GetType().Assembly))
                     ThreadPool.QueueUserWorkItem(_ => callback(state));
                 else
-                    window.Post(callback, state);
+                    window.BeginInvoke(callback, state);
             }
 
-            public override void Send(SendOrPostCallback callback, object state) => window.Send(callback, state);
+            public override void Send(SendOrPostCallback callback, object state) => window.Invoke(callback, state);
 
             public override SynchronizationContext CreateCopy() => this;
         }
