@@ -152,7 +152,7 @@ namespace DevExpress.XtraGrid.Columns
         internal DataGridViewColumn CreateColumn(Type fieldType)
         {
             if (columnEdit is RepositoryItemLookUpEdit lookUp)
-                Column = new DataGridViewComboBoxColumn { DataSource = lookUp.DataSource, DisplayMember = lookUp.DisplayMember, ValueMember = lookUp.ValueMember };
+                Column = new DataGridViewComboBoxColumn { CellTemplate = new LookUpCell(), DataSource = lookUp.DataSource, DisplayMember = lookUp.DisplayMember, ValueMember = lookUp.ValueMember };
             else if (columnEdit is RepositoryItemButtonEdit buttonEdit)
                 Column = new DataGridViewButtonColumn
                 {
@@ -173,6 +173,28 @@ namespace DevExpress.XtraGrid.Columns
             Column.ToolTipText = ToolTip ?? "";
             Column.Tag = this;
             return Column;
+        }
+
+        /// <summary>
+        /// A lookup's cell: Mono keeps the chosen item's shown text as the value and shows the value as it is; the value is
+        /// the item's ValueMember, shown as its DisplayMember.
+        /// </summary>
+        class LookUpCell : DataGridViewComboBoxCell
+        {
+            protected override object GetFormattedValue(object value, int rowIndex, ref DataGridViewCellStyle cellStyle, TypeConverter valueTypeConverter, TypeConverter formattedValueTypeConverter, DataGridViewDataErrorContexts context)
+            {
+                object item = (DataSource as System.Collections.IList)?.Cast<object>().FirstOrDefault(i => Equals(Member(i, ValueMember), value));
+                return base.GetFormattedValue(item == null ? value : Member(item, DisplayMember), rowIndex, ref cellStyle, valueTypeConverter, formattedValueTypeConverter, context);
+            }
+
+            static object Member(object item, string name) => TypeDescriptor.GetProperties(item)[name]?.GetValue(item);
+
+            public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle, TypeConverter formattedValueTypeConverter, TypeConverter valueTypeConverter)
+            {
+                if (DataGridView?.EditingControl is ComboBox box && box.SelectedValue != null)
+                    return box.SelectedValue;
+                return base.ParseFormattedValue(formattedValue, cellStyle, formattedValueTypeConverter, valueTypeConverter);
+            }
         }
     }
 }

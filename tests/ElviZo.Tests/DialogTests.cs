@@ -252,6 +252,7 @@ namespace ElviZo.Tests
         public void Member_profile_update_sends_birth_date_from_ID_and_added_address_and_phone()
         {
             var form = new frmMemberProfile { RegFrom = clsClientRegistration.RegistrationFrom.Transactions, LoyaltyCardNumber = "100000003" };
+            object shownProvince = null;
             var user = new User()
                 .Then(form, () => Type(form, "txtCardNumber", "100000001", enter: true))
                 .Then(form, () =>
@@ -262,8 +263,16 @@ namespace ElviZo.Tests
                     DataGridView address = Grid(form, "gridControl1"), phone = Grid(form, "gridControl2");
                     int row = address.Rows.Count - 1;
                     address.CurrentCell = address["colline1", row];
-                    foreach (var (column, value) in new[] { ("colline1", "1 Jan Smuts Ave"), ("colprovince", "GP"), ("colcity", "JHB01"), ("colsuburb", "JHB0102") })
-                        address[column, row].Value = value;
+                    address["colline1", row].Value = "1 Jan Smuts Ave";
+                    // Each lookup is picked in its editor, as a user picks it: the province narrows the towns, the town the suburbs.
+                    foreach (var (column, value) in new[] { ("colprovince", "GP"), ("colcity", "JHB01"), ("colsuburb", "JHB0102") })
+                    {
+                        address.CurrentCell = address[column, row];
+                        address.BeginEdit(false);
+                        ((ComboBox)address.EditingControl).SelectedValue = value;
+                    }
+                    address.EndEdit();
+                    shownProvince = address["colprovince", row].FormattedValue;
                     phone["coltelephoneType", phone.Rows.Count - 1].Value = "CELL";
                     phone["coltelephoneNumber", phone.Rows.Count - 1].Value = "0843330003";
                     Click(form, "btnSubmit");
@@ -279,6 +288,7 @@ namespace ElviZo.Tests
             Assert.Equal("1985-01-01T00:00:00Z", profile.birthDate);
             var added = profile.personAddress.Last();
             Assert.Equal(("1 Jan Smuts Ave", "GP", "JHB01", "JHB0102", "2196"), (added.line1, added.province, added.city, added.suburb, added.postalCode));
+            Assert.Equal("Gauteng", shownProvince);
             Assert.Equal("0843330003", profile.personTelephone.Last().telephoneNumber);
         }
 
