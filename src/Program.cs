@@ -20,6 +20,7 @@ namespace ElviZo
 			Application.EnableVisualStyles();
 			// Must run before any window is created, or it throws.
 			Application.SetCompatibleTextRenderingDefault(false);
+			WindowThread.Install(typeof(Program).Assembly);
 			Application.Run(new frmMainMyBonus());
 		}
 	}

@@ -14,46 +14,8 @@ namespace ElviZo.Tests
     /// </summary>
     static class Screens
     {
-        /// <summary>Makes the test's thread a window thread with the context below; call it before a window is made.</summary>
-        public static void OnWindowThread()
-        {
-            WindowsFormsSynchronizationContext.AutoInstall = false;
-            if (!(SynchronizationContext.Current is WindowThread))
-                SynchronizationContext.SetSynchronizationContext(new WindowThread());
-        }
-
-        /// <summary>
-        /// The window thread's context. Under Mono a service call made on a thread with a window
-        /// context waits for an await inside System.Net that continues on that context; the call
-        /// blocks the thread that would run it, so it lasts its whole timeout when the machine is
-        /// slow. So the awaits of other assemblies (the framework's, the test runner's) continue on
-        /// the thread pool, as with no context; the rest (background workers' completions, the
-        /// module's own awaits) on the window thread.
-        /// </summary>
-        sealed class WindowThread : SynchronizationContext
-        {
-            // Mono's WindowsFormsSynchronizationContext posts to the thread that first made one, so
-            // that a test that runs on another thread would never get its posts: a control of this
-            // thread takes them instead.
-            readonly Control window = new Control();
-
-            public WindowThread() { window.CreateControl(); }
-            static readonly Assembly[] Windowed = { typeof(UniqueID).Assembly, typeof(Screens).Assembly };
-
-            public override void Post(SendOrPostCallback callback, object state)
-            {
-                object runner = (state as Action)?.Target;
-                object machine = runner?.GetType().GetField("m_stateMachine", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(runner);
-                if (machine != null && !Windowed.Contains(machine.GetType().Assembly))
-                    ThreadPool.QueueUserWorkItem(_ => callback(state));
-                else
-                    window.BeginInvoke(callback, state);
-            }
-
-            public override void Send(SendOrPostCallback callback, object state) => window.Invoke(callback, state);
-
-            public override SynchronizationContext CreateCopy() => this;
-        }
+        /// <summary>Makes the test's thread a window thread, as the program's start does; call it before a window is made.</summary>
+        public static void OnWindowThread() => WindowThread.Install(typeof(UniqueID).Assembly, typeof(Screens).Assembly);
 
         public static T Field<T>(object owner, string name)
         {

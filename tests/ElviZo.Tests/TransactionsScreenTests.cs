@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraPrinting;
@@ -37,6 +38,41 @@ namespace ElviZo.Tests
         public void Dispose()
         {
             main?.Dispose();
+        }
+
+        /// <summary>
+        /// The program's start shows the main window on the window thread's context, where a
+        /// web-service call answers: under Mono, on Windows Forms' own context, a call made on the
+        /// window thread (the statement's balances on load) waited its whole timeout.
+        /// </summary>
+        [Fact]
+        public void Start_shows_the_main_window_on_a_context_where_a_service_call_answers()
+        {
+            var balances = new System.Collections.Generic.List<clsClientRegistration.MemberProfile>();
+            SynchronizationContext context = null;
+            EventHandler idle = (s, e) =>
+            {
+                var window = Application.OpenForms.OfType<frmMainMyBonus>().FirstOrDefault();
+                if (window == null || context != null)
+                    return;
+                context = SynchronizationContext.Current;
+                balances = clsClientRegistration.BalanceEnquiryNew("100000001", out _);
+                window.Close();
+            };
+            var start = new Thread(() => typeof(frmMainMyBonus).Assembly.EntryPoint.Invoke(null, null));
+            start.SetApartmentState(ApartmentState.STA);
+            Application.Idle += idle;
+            try
+            {
+                start.Start();
+                Assert.True(start.Join(TimeSpan.FromSeconds(90)));
+            }
+            finally
+            {
+                Application.Idle -= idle;
+            }
+            Assert.IsType<WindowThread>(context);
+            Assert.Equal(1200, balances.Single(b => b.communityId == "WMAN").availUnits);
         }
 
         /// <summary>The test's own day (at 10:00), cleared of the rows an earlier run left.</summary>
