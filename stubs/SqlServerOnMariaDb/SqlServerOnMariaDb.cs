@@ -2,12 +2,13 @@
  * Stand-in for SQL Server: an ADO.NET provider that passes each command to MariaDB through
  * MySqlConnector. The session runs in sql_mode MSSQL, so [bracketed] names are read as MariaDB
  * reads `quoted` ones; only what MariaDB lacks of SQL Server's dialect is rewritten (TOP, CONVERT,
- * SCOPE_IDENTITY). Values stay parameters. App.config registers the factory under the invariant
+ * SCOPE_IDENTITY, + joining strings). Values stay parameters. App.config registers the factory under the invariant
  * name SqlServerOnMariaDb.
  */
 using System;
 using System.Data;
 using System.Data.Common;
+using System.Linq;
 using System.Text.RegularExpressions;
 using MySqlConnector;
 
@@ -120,9 +121,12 @@ namespace SqlServerOnMariaDb
 
         private MySqlCommand Ready()
         {
-            inner.CommandText = Dialect.Rewrite(CommandText);
+            inner.CommandText = Dialect.Rewrite(CommandText, IsStringParameter);
             return inner;
         }
+
+        private bool IsStringParameter(string name) =>
+            inner.Parameters.Cast<MySqlParameter>().Any(p => p.ParameterName.TrimStart('@') == name.TrimStart('@') && p.Value is string);
 
         public override int ExecuteNonQuery() => Ready().ExecuteNonQuery();
         public override object ExecuteScalar() => Ready().ExecuteScalar();
@@ -143,13 +147,96 @@ namespace SqlServerOnMariaDb
         private static readonly Regex Top = new Regex(@"\bSELECT(\s+DISTINCT)?\s+TOP\s*\(?\s*(\d+|@\w+)\s*\)?", RegexOptions.IgnoreCase);
         private static readonly Regex Convert = new Regex(@"\bCONVERT\s*\(", RegexOptions.IgnoreCase);
 
-        public static string Rewrite(string sql)
+        public static string Rewrite(string sql, Func<string, bool> isStringParameter)
         {
             if (sql == null) return null;
             sql = Identity.Replace(sql, ";\nSELECT LAST_INSERT_ID()").TrimStart(';', '\n');
             sql = RewriteTop(sql);
-            return RewriteConvert(sql);
+            return RewriteConcat(RewriteConvert(sql), isStringParameter);
         }
+
+        /// <summary>
+        /// SQL Server joins strings with +, which MariaDB always reads as a sum: a + with a string
+        /// operand (a string parameter, a string literal or a join already rewritten) becomes CONCAT.
+        /// The innermost + goes first, so that a chain ((a + @p0) + b) joins as a whole.
+        /// </summary>
+        private static string RewriteConcat(string sql, Func<string, bool> isStringParameter)
+        {
+            const char Sum = '\u0001'; // a + kept as a sum, put back at the end
+            int plus;
+            while ((plus = DeepestPlus(sql)) >= 0)
+            {
+                int start = OperandStart(sql, plus - 1), end = OperandEnd(sql, plus + 1);
+                string left = sql.Substring(start, plus - start).Trim(), right = sql.Substring(plus + 1, end - plus - 1).Trim();
+                sql = IsString(left, isStringParameter) || IsString(right, isStringParameter)
+                    ? sql.Substring(0, start) + "CONCAT(" + left + ", " + right + ")" + sql.Substring(end)
+                    : sql.Substring(0, plus) + Sum + sql.Substring(plus + 1);
+            }
+            return sql.Replace(Sum, '+');
+        }
+
+        private static bool IsString(string operand, Func<string, bool> isStringParameter)
+        {
+            while (operand.StartsWith("(") && Matching(operand, 0) == operand.Length - 1)
+                operand = operand.Substring(1, operand.Length - 2).Trim();
+            return operand.StartsWith("'") || operand.StartsWith("N'", StringComparison.OrdinalIgnoreCase)
+                || operand.StartsWith("CONCAT(", StringComparison.OrdinalIgnoreCase)
+                || (operand.StartsWith("@") && isStringParameter(operand));
+        }
+
+        /// <summary>The first + of the deepest parenthesis level, outside quotes; -1 when there is none.</summary>
+        private static int DeepestPlus(string sql)
+        {
+            int found = -1, deepest = -1, depth = 0;
+            bool quoted = false;
+            for (int i = 0; i < sql.Length; i++)
+            {
+                char c = sql[i];
+                if (c == '\'') quoted = !quoted;
+                else if (quoted) continue;
+                else if (c == '(') depth++;
+                else if (c == ')') depth--;
+                else if (c == '+' && depth > deepest) { found = i; deepest = depth; }
+            }
+            return found;
+        }
+
+        /// <summary>The start of the operand that ends at or before index i: a group, a literal, a name or a call.</summary>
+        private static int OperandStart(string sql, int i)
+        {
+            while (i > 0 && char.IsWhiteSpace(sql[i])) i--;
+            if (sql[i] == '\'')
+            {
+                i = sql.LastIndexOf('\'', i - 1);
+                return i > 0 && (sql[i - 1] == 'N' || sql[i - 1] == 'n') ? i - 1 : i;
+            }
+            if (sql[i] == ')')
+            {
+                for (int depth = 0; i >= 0; i--)
+                    if (sql[i] == ')') depth++;
+                    else if (sql[i] == '(' && --depth == 0) break;
+                i--;
+            }
+            for (; i >= 0; i--)
+                if (sql[i] == ']') i = sql.LastIndexOf('[', i);
+                else if (!(char.IsLetterOrDigit(sql[i]) || sql[i] == '_' || sql[i] == '@' || sql[i] == '.')) break;
+            return i + 1;
+        }
+
+        /// <summary>The index just past the operand that starts at or after index i.</summary>
+        private static int OperandEnd(string sql, int i)
+        {
+            while (i < sql.Length && char.IsWhiteSpace(sql[i])) i++;
+            if (i < sql.Length - 1 && (sql[i] == 'N' || sql[i] == 'n') && sql[i + 1] == '\'') i++;
+            if (i < sql.Length && sql[i] == '\'') return sql.IndexOf('\'', i + 1) + 1;
+            for (; i < sql.Length; i++)
+                if (sql[i] == '[') i = sql.IndexOf(']', i);
+                else if (!(char.IsLetterOrDigit(sql[i]) || sql[i] == '_' || sql[i] == '@' || sql[i] == '.')) break;
+            return i < sql.Length && sql[i] == '(' ? Matching(sql, i) + 1 : i;
+        }
+
+        /// <summary>The index of the parenthesis that closes the one at index open.</summary>
+        private static int Matching(string sql, int open) => EndOfLevel(sql, open + 1);
 
         /// <summary>SELECT TOP (n) ... becomes SELECT ... LIMIT n, the LIMIT closing the same query level.</summary>
         private static string RewriteTop(string sql)

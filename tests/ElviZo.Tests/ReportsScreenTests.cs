@@ -366,6 +366,18 @@ namespace ElviZo.Tests
         }
 
         [Fact]
+        public void Unregistered_customers_are_listed_with_name_and_initial()
+        {
+            AddCustomer("TCN001", "0");
+            AddCustomer("TCN002", "100000001");
+            using (var db = new MelvinixDataContext())
+                db.ExecuteCommand("UPDATE Customer SET Initial = {0} WHERE CustomerNumber LIKE 'TCN%'", "J");
+
+            var listed = clsClientRegistration.GetCustomerList().Where(c => c.CustomerNumber.StartsWith("TCN"));
+            Assert.Equal("SurnameTCN001 J", Assert.Single(listed).CustomerName);
+        }
+
+        [Fact]
         public void Duplicate_cards_show_customers_and_transactions_and_are_cleared_reregistered_and_resubmitted()
         {
             Ledger.Clear();
