@@ -1282,9 +1282,9 @@ namespace ElviZo
         }
 
         /// <summary>
-        /// Sends a refund for a duplicate card. The amount sent and recorded is Amount in cents. The
-        /// receipt number has "3" appended before stripping, giving a sequence number separate from
-        /// the original receipt's.
+        /// Sends a refund for a duplicate card. The amount sent is derived from Amount, while the
+        /// local header row records Amount in cents. The receipt number has "3" appended before
+        /// stripping, giving a sequence number separate from the original receipt's.
         /// </summary>
         public static string[] CreateRefundDuplicateTransaction(string ReceiptNumber, string CustomerNumber, string LoyaltyCardNumber, double Amount, Community communityId)
         {
@@ -1297,9 +1297,10 @@ namespace ElviZo
             string AuthK = UniqueID.GetUniqueIDAPIid(LoyaltyCardNumber, MBConfig.AuthKStart, MBConfig.AuthKEnd);
             int Count = 0;
             int TotalAmount = Convert.ToInt32(Amount * 100);
-            // The service, the header and the detail all get the amount entered, in cents:
-            // Amount 30 gives 3000.
-            int RefundDupAmount = TotalAmount;
+            // Example: Amount 30 gives TotalAmount 3000 and RefundDupAmount (3000 / 3) × 100 =
+            // 100000. Once Amount exceeds about 644,245, the result no longer fits in an int and
+            // Convert.ToInt32 throws OverflowException.
+            int RefundDupAmount = Convert.ToInt32((((Amount * 100) / 3) * 100));
 
             using (MelvinixDataContext FDBContext = new MelvinixDataContext())
             {
@@ -1317,8 +1318,8 @@ namespace ElviZo
                 LTH = new ClientLoadTransactionHeader() { amount = Convert.ToInt32(RefundDupAmount), attendant = melvinix.PubClass.PUserName, authkey = AuthK, apiid = MBConfig.ApiId, cardNumber = LoyaltyCardNumber, language = "en", receiptDateTime = System.DateTime.Now, receiptNumber = Convert.ToInt32(InvNum).ToString(), sequenceNumber = Convert.ToInt32(InvNum), terminalID = MBConfig.TerminalID, communityId = communityId.ToString(), productId = communityId.ToString() };
                 TDetail = TDetail.Where(x => x != null).ToArray();
                 Response = LoadTransaction(CreateLoadTransaction(LTH, TDetail, LoadTransactionsService.transactionTypes.Refund));
-                // This runs after the request has gone out and gives the local header the same
-                // cents that the service and the local detail row got.
+                // This runs after the request has gone out, so only the local header's Amount
+                // changes; the service and the local detail row both keep RefundDupAmount.
                 LTH.amount = TotalAmount;
                 InsertLocalTransaction(CustomerNumber, ReceiptNumber, Response, LTH, TDetail, LoadTransactionsService.transactionTypes.Refund);
             }
@@ -1790,9 +1791,8 @@ namespace ElviZo
                         decimal BlncR = new decimal();
                         for (int i = 0; i < Member.Count; i++)
                         {
-                            // Every profile outside MYBO writes the WM fields, so when there are
-                            // several such profiles the last one read wins, while the totals still
-                            // add them all.
+                            // MYBO writes the MB fields and WMAN the WM fields; the totals add
+                            // every profile, AGRI included.
                             if (Member[i].communityId == "MYBO")
                             {
                                 cBalances.MBbaseUnits = Member[i].baseUnits;
@@ -1800,7 +1800,7 @@ namespace ElviZo
                                 cBalances.MBavailUnits = Member[i].availUnits;
                                 cBalances.MBavailRands = Member[i].availRands;
                             }
-                            else
+                            else if (Member[i].communityId == "WMAN")
                             {
                                 cBalances.WMbaseUnits = Member[i].baseUnits;
                                 cBalances.WMusedUnits = Member[i].usedUnits;

@@ -316,8 +316,8 @@ namespace ElviZo
         /// <summary>
         /// Merges one remote list into the local Promotions table. A remote promotion whose ID
         /// already exists locally is skipped, so later remote changes to it are not copied.
-        /// Otherwise, a local row with the same begin date, end date, calc method and product codes
-        /// receives the remote ID; when no such row exists, a new local row is inserted.
+        /// Otherwise, a local row with the same begin date, end date, calc method, product codes and
+        /// description receives the remote ID; when no such row exists, a new local row is inserted.
         /// </summary>
         public static void CheckIfInDatabase(PartnerPromotionListResponse LTR)
         {
@@ -338,7 +338,7 @@ namespace ElviZo
                             // Dates are parsed with the exact pattern yyyy-MM-ddTHH:mm:ss in the
                             // invariant culture. A value with fractional seconds or a zone offset
                             // throws FormatException, and nothing in this method catches it.
-                            if (!(foxdb.Promotions.Any(x => x.BeginDate == DateTime.ParseExact(Prom.beginDate, "yyyy-MM-dd\"T\"HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) && x.EndDate == DateTime.ParseExact(Prom.endDate, "yyyy-MM-dd\"T\"HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) && x.CalcMethod == Prom.calcMethod && x.ProductCodes == Prom.productCodes && x.PromotionDescription.Trim() == x.PromotionDescription.Trim())))
+                            if (!(foxdb.Promotions.Any(x => x.BeginDate == DateTime.ParseExact(Prom.beginDate, "yyyy-MM-dd\"T\"HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) && x.EndDate == DateTime.ParseExact(Prom.endDate, "yyyy-MM-dd\"T\"HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) && x.CalcMethod == Prom.calcMethod && x.ProductCodes == Prom.productCodes && x.PromotionDescription.Trim() == Prom.promotionDescription.Trim())))
                             {
                                 Promotion promo = new Promotion();
                                 promo.BeginDate = DateTime.ParseExact(Prom.beginDate, "yyyy-MM-dd\"T\"HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture);
@@ -370,7 +370,7 @@ namespace ElviZo
                                 // This row matched on content but not on ID. Only its PromotionID
                                 // is overwritten with the remote one; all its other fields keep
                                 // their local values.
-                                promo = foxdb.Promotions.Where(x => x.BeginDate == DateTime.ParseExact(Prom.beginDate, "yyyy-MM-dd\"T\"HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) && x.EndDate == DateTime.ParseExact(Prom.endDate, "yyyy-MM-dd\"T\"HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) && x.CalcMethod == Prom.calcMethod && x.ProductCodes == Prom.productCodes && x.PromotionDescription.Trim() == x.PromotionDescription.Trim()).FirstOrDefault();
+                                promo = foxdb.Promotions.Where(x => x.BeginDate == DateTime.ParseExact(Prom.beginDate, "yyyy-MM-dd\"T\"HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) && x.EndDate == DateTime.ParseExact(Prom.endDate, "yyyy-MM-dd\"T\"HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) && x.CalcMethod == Prom.calcMethod && x.ProductCodes == Prom.productCodes && x.PromotionDescription.Trim() == Prom.promotionDescription.Trim()).FirstOrDefault();
                                 promo.PromotionID = Prom.promotionId;
                                 foxdb.SubmitChanges();
                             }

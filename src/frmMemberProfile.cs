@@ -584,18 +584,10 @@ namespace ElviZo
                 // lookup.
                 MPR.gender = MPR.gender.Trim();
 
-                // The address and phone grids are rebound, to lists that rows can be added to, only
-                // when the service returned those arrays. Otherwise they keep their previous data
-                // source.
-                if (MPR.personAddress != null)
-                {
-                    bsAddress.DataSource = MPR.personAddress.ToList();
-                }
-
-                if (MPR.personTelephone != null)
-                {
-                    bsTelephone.DataSource = MPR.personTelephone.ToList();
-                }
+                // The address and phone grids are rebound, to lists that rows can be added to; a
+                // reply without those arrays shows none.
+                bsAddress.DataSource = (MPR.personAddress ?? new address[0]).ToList();
+                bsTelephone.DataSource = (MPR.personTelephone ?? new telephone[0]).ToList();
 
                 string MPRMemNo = MPResp.memberProfileResponse.newMembershipNumber;
 

@@ -164,7 +164,7 @@ namespace ElviZo.LoadTransactionsService {
         public string terminalID { get; set; }
     
         [System.Xml.Serialization.XmlArrayAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, Order=12)]
-        [System.Xml.Serialization.XmlArrayItemAttribute("ElviZo.LoadTransactionsService.transactionDetail", Form=System.Xml.Schema.XmlSchemaForm.Unqualified, IsNullable=false)]
+        [System.Xml.Serialization.XmlArrayItemAttribute("transactionDetail", Form=System.Xml.Schema.XmlSchemaForm.Unqualified, IsNullable=false)]
         public ElviZo.LoadTransactionsService.transactionDetail[] transactionDetails { get; set; }
     
         [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, Order=13)]

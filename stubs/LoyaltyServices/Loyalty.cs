@@ -97,13 +97,13 @@ namespace LoyaltyServices
             return reply;
         }
 
+        /// <summary>The balance in the partner's own programme, MYBO; a member without it is answered as an unknown one.</summary>
         public LT.BalanceEnquiryResponse BalanceEnquiry(LT.BalanceEnquiry request)
         {
-            var m = Find(request.cardNumber);
-            var a = m?.Accounts.Values.FirstOrDefault() ?? throw new ArgumentException("Unknown card " + request.cardNumber);
+            var a = AccountOf(request.cardNumber, "MYBO") ?? throw new ArgumentException("Unknown card " + request.cardNumber);
             return new LT.BalanceEnquiryResponse(new LT.BalanceData
             {
-                MPAcc = m.Card, ProductId = a.Community, StmtStatus = "OK",
+                MPAcc = request.cardNumber, ProductId = a.Community, StmtStatus = "OK",
                 AvailRands = a.Available * RandPerPoint, AvailRandsSpecified = true, AvailUnits = a.Available, AvailUnitsSpecified = true,
                 BaseUnits = a.Base, BaseUnitsSpecified = true, BonusUnits = a.Bonus, BonusUnitsSpecified = true,
                 UsedUnits = a.Used, UsedUnitsSpecified = true, ExpUnits = a.Expired, ExpUnitsSpecified = true,

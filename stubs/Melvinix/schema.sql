@@ -334,7 +334,7 @@ CREATE TABLE FinancialPeriods (
 INSERT INTO Customer (CustomerNumber, CustomerName, AccountNumber, Address1, AddressCode, PINQuestion)
 VALUES ('REDEBT', 'Loyalty redemptions', 'REDEBT', 'Loyalty provider', '0001', '0');
 
-INSERT INTO NumberSettings (Name, Prefix, NextNumber) VALUES ('Sales', 'INV', 100001), ('Receipt', 'RC', 100001);
+INSERT INTO NumberSettings (Name, Prefix, NextNumber) VALUES ('Sales', 'INV', 100001), ('Receipt', 'R', 100001);
 
 INSERT INTO FinancialPeriods (PeriodNumber, StartDate, EndDate)
 WITH RECURSIVE m (n) AS (SELECT 0 UNION ALL SELECT n + 1 FROM m WHERE n < 119)

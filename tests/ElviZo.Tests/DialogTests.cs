@@ -142,12 +142,12 @@ namespace ElviZo.Tests
 
             Assert.Equal(Balances("100000001").Sum(p => p.availUnits).ToString(), total);
             string[] slip = Directory.GetFiles(printer).Except(before).Select(File.ReadAllLines).Single(page => page.Contains("CardNumber: 100000001"));
-            // The balance data row: the enquiry's status and account.
-            Assert.Matches(@"\bOK\b", slip.Last(l => l.Contains("100000001")));
+            // The balance data row: the card's MYBO account and the enquiry's status.
+            Assert.Matches(@"\bMYBO\b.*\bOK\b", slip.Last(l => l.Contains("100000001")));
         }
 
         [Fact]
-        public void Deduct_points_sends_records_and_details_the_amount_entered()
+        public void Deduct_points_takes_off_the_points_shown_and_records_the_amount_entered()
         {
             string invoice = "INV" + DateTime.Now.Ticks % 100000;
             var accrual = Ledger.Row("Accrual", 20000, DateTime.Now, card: "100000002");
@@ -175,13 +175,14 @@ namespace ElviZo.Tests
             Assert.Equal(Math.Min(200m, total), proposed);
             Assert.Equal("333", preview);
             Assert.Equal("Transaction Succesful!", user.Messages.Last());
-            // The stand-in takes a refund's points at (cents / 100) / 2: 2000 cents are 10 points.
-            Assert.Equal(before - 10, Units("100000002", "WMAN"));
+            // The provider's balance falls by the points that the dialog showed.
+            Assert.Equal(before - int.Parse(preview), Units("100000002", "WMAN"));
             using (var db = new MyBonusDataContext())
             {
                 var refund = db.MBTransactions.Single(x => x.InvoiceNumber == invoice && x.TransactionType == "Refund");
                 Assert.Equal(("OK", 2000.0), (refund.Response0, refund.Amount));
-                Assert.Equal(2000, db.MBTransactionDetails.Single(x => x.InvoiceNumber == invoice && x.ProductCode == "REFUND DUPLICATE").Amount);
+                // The detail line carries the sale value that earns those points: (2000 / 3) × 100 cents.
+                Assert.Equal(66667, db.MBTransactionDetails.Single(x => x.InvoiceNumber == invoice && x.ProductCode == "REFUND DUPLICATE").Amount);
             }
         }
 
@@ -225,12 +226,14 @@ namespace ElviZo.Tests
             var form = new frmMemberProfile { RegFrom = clsClientRegistration.RegistrationFrom.Transactions, LoyaltyCardNumber = "1000 0000 1" };
             string[] products = null, provinces = null;
             string given = null;
+            int[] phones = new int[2];
             frmMemberStatement statement = null;
             new User()
                 .Then(form, () =>
                 {
                     products = Field<ComboBox>(form, "cmbMemberType").Items.Cast<string>().ToArray();
                     given = Text(form, "textEdit17");
+                    phones[0] = Field<BindingSource>(form, "bsTelephone").Count;
                     var province = (DataGridViewComboBoxColumn)Grid(form, "gridControl1").Columns["colprovince"];
                     provinces = ((BindingSource)province.DataSource).Cast<clsClientRegistration.ProvinceList>().Select(p => p.ProvCode).ToArray();
                     Click(form, "btnGetStatement");
@@ -238,12 +241,20 @@ namespace ElviZo.Tests
                 .When(() => (statement = Application.OpenForms.OfType<frmMemberStatement>().SingleOrDefault()) != null, () =>
                 {
                     Click(statement, "btnCloseInvForm");
+                    Type(form, "txtCardNumber", "100000003", enter: true);
+                })
+                .Then(form, () =>
+                {
+                    phones[1] = Field<BindingSource>(form, "bsTelephone").Count;
                     Click(form, "btnCloseInvForm");
                 })
                 .Play(form, modal: true);
 
             Assert.Equal(new[] { "WMAN", "MYBO", "AGRI" }, products);
             Assert.Equal("Johan", given);
+            // The next card's profile holds no numbers: none show, not the last member's.
+            Assert.True(phones[0] > 0);
+            Assert.Equal(0, phones[1]);
             Assert.Equal(new[] { "FS", "GP", "WC" }, provinces.OrderBy(p => p));
             Assert.Equal("100000001", statement.LoyaltyCardNumber);
         }

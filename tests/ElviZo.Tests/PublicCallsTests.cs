@@ -218,6 +218,13 @@ namespace ElviZo.Tests
         public void Partner_promotions_are_pulled_into_the_local_table_or_name_a_matching_local_one()
         {
             string codes = "PCPULL" + Run;
+            // Alike but for its description: not the partner's promotion.
+            var other = Promotion(codes + "B", "STAI", "GIVE", 50, 0.1m);
+            using (var db = new MelvinixDataContext())
+            {
+                db.Promotions.Single(x => x.Id == other.Id).PromotionDescription = "Another promotion";
+                db.SubmitChanges();
+            }
             var matching = Promotion(codes + "B", "STAI", "GIVE", 50, 0.1m);
             var client = new PT.PartnerTerminalServiceClient();
             Func<string, string, string> push = (products, status) => client.createUpdatePartnerPromotions(new PT.createUpdatePartnerPromotions1
@@ -242,7 +249,8 @@ namespace ElviZo.Tests
                 var pulled = db.Promotions.Single(x => x.PromotionID == created);
                 Assert.Equal((codes + "A", "Farm store", 0.12m, DateTime.Today.AddDays(10)), (pulled.ProductCodes, pulled.BillingPartnerName, pulled.ConversionRate, pulled.EndDate));
                 Assert.Equal(named, db.Promotions.Single(x => x.Id == matching.Id).PromotionID);
-                Assert.Equal(1, db.Promotions.Count(x => x.ProductCodes == codes + "B"));
+                Assert.Equal(codes + "B", db.Promotions.Single(x => x.Id == other.Id).PromotionID);
+                Assert.Equal(2, db.Promotions.Count(x => x.ProductCodes == codes + "B"));
             }
         }
 

@@ -220,16 +220,24 @@ namespace ElviZo.Tests
             var row = Ledger.Row("Accrual", 5000, DateTime.Now, "OK", "100000003");
             row.CustomerNumber = "TRB001";
             Write(row);
+            var both = Ledger.Row("Accrual", 5000, DateTime.Now, "OK", "100000002");
+            both.CustomerNumber = "TRB001";
+            Write(both);
 
             using (var screen = new Hosted())
             {
                 screen.Choose("Accrual Balances");
                 screen.Load();
 
-                var balance = Assert.Single(screen.Field<BindingSource>("bsCardBalances").Cast<clsLoadTransaction.CardBalances>());
+                var balances = screen.Field<BindingSource>("bsCardBalances").Cast<clsLoadTransaction.CardBalances>().ToList();
+                var balance = balances.Single(b => b.MembershipNumber == "100000003");
                 Assert.Equal(("100000003", "Pieter", "Venter", "0821234567"), (balance.MembershipNumber, balance.Firstname, balance.Lastname, balance.CellNumber));
+                // A member of WMAN and AGRI: the WM columns show WMAN.
+                var wman = clsClientRegistration.BalanceEnquiryNew("100000002", out _).Single(p => p.communityId == "WMAN");
+                var member = balances.Single(b => b.MembershipNumber == "100000002");
+                Assert.Equal((wman.availUnits, wman.availRands), (member.WMavailUnits, member.WMavailRands));
 
-                screen.Click("gvBalances", 0, "MembershipNumber");
+                screen.Click("gvBalances", screen.Row("gvBalances", "MembershipNumber", "100000003"), "MembershipNumber");
                 var profile = Assert.IsType<frmMemberProfile>(Assert.Single(screen.Windows));
                 Assert.Equal(("100000003", clsClientRegistration.RegistrationFrom.Transactions), (profile.LoyaltyCardNumber, profile.RegFrom));
             }
@@ -279,6 +287,20 @@ namespace ElviZo.Tests
                 screen.Click("gvRedempAnanlysis", 0, "CardNumber");
                 Assert.Equal("100000003", Assert.IsType<frmMemberProfile>(screen.Windows[2]).LoyaltyCardNumber);
             }
+        }
+
+        [Fact]
+        public void A_loyalty_payment_numbered_by_the_point_of_sale_meets_its_redemption()
+        {
+            AddCustomer("TRN001", "100000001");
+            NumberPool.CheckPool(NumberPool.PrefixField.Receipt, NumberPool.NumberField.Receipt, NumberPool.NumberType.CustomerPayment);
+            string[] next = NumberPool.GetNextItemNumber(NumberPool.NumberType.CustomerPayment).Split(',');
+            NumberPool.SetAsUsedPoolNumber(int.Parse(next[1]), NumberPool.NumberType.CustomerPayment);
+            AddPayment("TRN001", next[0], 6);
+            Assert.Equal("OK", clsLoadTransaction.CreateRedeemTransactionFromPayment(next[0], "TRN001", "100000001", "100000001", 6, clsLoadTransaction.Community.WMAN)[0]);
+
+            var analysis = clsLoadTransaction.GetRedemptionAnalysisCust("TRN001");
+            Assert.Equal((1, 6.0), (analysis.RedemptionCount, analysis.TotalRedemptionAmount));
         }
 
         [Fact]
