@@ -292,12 +292,12 @@ namespace ElviZo.Tests
         [Fact]
         public void A_loyalty_payment_numbered_by_the_point_of_sale_meets_its_redemption()
         {
-            AddCustomer("TRN001", "100000001");
+            AddCustomer("TRN001", "100000004");
             NumberPool.CheckPool(NumberPool.PrefixField.Receipt, NumberPool.NumberField.Receipt, NumberPool.NumberType.CustomerPayment);
             string[] next = NumberPool.GetNextItemNumber(NumberPool.NumberType.CustomerPayment).Split(',');
             NumberPool.SetAsUsedPoolNumber(int.Parse(next[1]), NumberPool.NumberType.CustomerPayment);
             AddPayment("TRN001", next[0], 6);
-            Assert.Equal("OK", clsLoadTransaction.CreateRedeemTransactionFromPayment(next[0], "TRN001", "100000001", "100000001", 6, clsLoadTransaction.Community.WMAN)[0]);
+            Assert.Equal("OK", clsLoadTransaction.CreateRedeemTransactionFromPayment(next[0], "TRN001", "100000004", "100000004", 6, clsLoadTransaction.Community.WMAN)[0]);
 
             var analysis = clsLoadTransaction.GetRedemptionAnalysisCust("TRN001");
             Assert.Equal((1, 6.0), (analysis.RedemptionCount, analysis.TotalRedemptionAmount));
