@@ -669,6 +669,8 @@ namespace ElviZo
                         }
                     }
                 }
+                // MPR was bound before the shop's values went into it: the editors show them now.
+                bsProfileResponse.ResetBindings(false);
             }
 
             progressPanel2.Visible = false;

@@ -2,12 +2,15 @@
  * The point-of-sale's part of the module's public calls that no screen reaches: each command writes
  * what the point-of-sale would have written into its tables (the invoice and its lines, the credit
  * note, the payment, the promotion, the stock items), calls the module's method and prints what
- * came back. examples/run builds it and runs it with the loyalty services stand-in.
+ * came back. Some dialogs have modes that only the point-of-sale opens: those commands write what the
+ * dialog reads and open it as the point-of-sale does. examples/run builds it and runs it with the
+ * loyalty services stand-in.
  */
 using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
+using System.Windows.Forms;
 using ElviZo;
 using MelvinixDataLib;
 using VeldeVex;
@@ -24,10 +27,13 @@ namespace ElviZo.Example
   refund-creditnote CREDITNOTE CARD INVOICE   refund-payment RECEIPT CARD AMOUNT   refund-redemption INVOICE CARD AMOUNT
   redeem-local INVOICE CARD AMOUNT         ecard CARD       receipt CARD     aged-stock SUPPLIER
   promotion-add ITEM    promotion-change ITEM    promotion-remove-item ITEM    promotion-item ITEM    promotions    promotion-print
-  layby INVOICE CARD    check DOC CARD";
+  layby INVOICE CARD    check DOC CARD
+dialogs, as the point-of-sale opens them (each returns when it closes):
+  profile-customer CUSTOMER CARD     profile     late-redemption RECEIPT CARD AMOUNT     deduct-customer INVOICE CARD";
         const Community Scheme = Community.MYBO;
         static readonly CultureInfo Inv = CultureInfo.InvariantCulture;
 
+        [STAThread]
         static int Main(string[] args)
         {
             string Arg(int i) => i < args.Length ? args[i] : "";
@@ -166,6 +172,25 @@ namespace ElviZo.Example
                     Console.WriteLine($"unpaid {CheckInvoiceForPayment(doc)}, lay-by {IsInvoiceLayByed(doc)}, automate points {AutomateLoyaltyPoints()}, SMS allowed {AllowLoyaltySMS()}");
                     Console.WriteLine($"customer {customer} registered on the provider's own scheme: {clsClientRegistration.IsClientRegisteredOnTalbetec(customer)}");
                     break;
+                case "profile-customer":
+                    Customer(doc, card);
+                    Open(new frmMemberProfile { RegFrom = clsClientRegistration.RegistrationFrom.Customer, CustomerNumber = doc });
+                    break;
+                case "profile":
+                    Open(new frmMemberProfile { RegFrom = clsClientRegistration.RegistrationFrom.MyBonus });
+                    break;
+                case "late-redemption":
+                    // A cash payment at the till, redeemed later: the user types its receipt and scans the card.
+                    Payment(doc, customer, Amount(3), 0);
+                    Open(new frmLateRedemption());
+                    break;
+                case "deduct-customer":
+                    // The customer's loyalty transactions, amounts in cents; the invoice's one is deducted from.
+                    var transactions = GetCustomerTransactions(customer);
+                    foreach (var x in transactions)
+                        Console.WriteLine($"{x.TransactionType,-10} {x.InvoiceNumber,-10} {x.Amount} cents  {x.Response0}");
+                    Open(new frmRefundPoints { IsFromCustomer = true, transaction = transactions.Last(x => x.InvoiceNumber == doc) });
+                    break;
                 default:
                     Console.WriteLine(Usage);
                     return 1;
@@ -202,13 +227,24 @@ namespace ElviZo.Example
             }
         }
 
-        /// <summary>The shop's customer for a card: the card number is kept in PINQuestion.</summary>
+        /// <summary>Opens a dialog as the point-of-sale does: modal, on a window thread with the program's context.</summary>
+        static void Open(Form dialog)
+        {
+            WindowThread.Install(typeof(WindowThread).Assembly);
+            dialog.ShowDialog();
+        }
+
+        /// <summary>The shop's customer for a card: the card number is kept in PINQuestion, its community in SignPIN.</summary>
         static void Customer(string number, string card)
         {
             using (var db = new MelvinixDataContext())
             {
                 db.ExecuteCommand("DELETE FROM Customer WHERE CustomerNumber = {0}", number);
-                db.Customers.InsertOnSubmit(new Customer { CustomerNumber = number, CustomerName = "Example customer", PINQuestion = card, IsActive = true });
+                db.Customers.InsertOnSubmit(new Customer
+                {
+                    CustomerNumber = number, CustomerName = "Mokoena", CustomertFirstName = "Lerato", IdCoNo = "9207150123083", EmailAddress = "lerato.mokoena@example.com",
+                    PINQuestion = card, SignPIN = "Wildman", IsActive = true,
+                });
                 db.SubmitChanges();
             }
         }

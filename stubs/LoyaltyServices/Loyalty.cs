@@ -48,7 +48,7 @@ namespace LoyaltyServices
             foreach (var line in File.ReadAllLines(seedFile).Where(l => l.Trim() != "" && !l.StartsWith("#")))
             {
                 var f = line.Split((char[])null, StringSplitOptions.RemoveEmptyEntries);
-                var m = Store(f[0], new MP.ProfileResponse { nationalIdNum = f[1], gender = f[2], givenNames = f[3], surname = f[4] });
+                var m = Store(f[0], new MP.ProfileResponse { nationalIdNum = f[1] == "-" ? null : f[1], gender = f[2] == "-" ? null : f[2], givenNames = f[3], surname = f[4] });
                 if (f[8] != "-")
                     m.Profile.personTelephone = new[] { new MP.telephone { telephoneType = "CELL", telephoneNumber = f[8], smsable = true } };
                 for (int i = 0; i < 3; i++)

@@ -187,6 +187,19 @@ namespace ElviZo.Tests
         }
 
         [Fact]
+        public void Deduct_points_from_a_customer_shows_the_amount_in_rands()
+        {
+            // The point-of-sale hands over the customer's ledger row, its Amount in cents.
+            var form = new frmRefundPoints { IsFromCustomer = true, transaction = Ledger.Row("Accrual", 500, DateTime.Now) };
+            decimal proposed = 0;
+            new User()
+                .Then(form, () => { proposed = Field<NumericUpDown>(form, "seDeductAmount").Value; Click(form, "btnClose"); })
+                .Play(form, modal: true);
+
+            Assert.Equal(5.00m, proposed);
+        }
+
+        [Fact]
         public void Statement_from_a_transaction_lists_by_date_with_the_balance_and_previews()
         {
             string invoice = "INV" + DateTime.Now.Ticks % 100000, label = "Refund " + invoice.Substring(3) + "3";
@@ -301,6 +314,40 @@ namespace ElviZo.Tests
             Assert.Equal(("1 Jan Smuts Ave", "GP", "JHB01", "JHB0102", "2196"), (added.line1, added.province, added.city, added.suburb, added.postalCode));
             Assert.Equal("Gauteng", shownProvince);
             Assert.Equal("0843330003", profile.personTelephone.Last().telephoneNumber);
+        }
+
+        [Fact]
+        public void Member_profile_from_a_customer_fills_a_ghost_profile_from_the_shop_record_and_sends_it()
+        {
+            using (var db = new MelvinixDataLib.MelvinixDataContext())
+            {
+                db.ExecuteCommand("DELETE FROM Customer WHERE CustomerNumber = {0}", "TGH001");
+                db.Customers.InsertOnSubmit(new MelvinixDataLib.Customer
+                {
+                    CustomerNumber = "TGH001", CustomerName = "Mokoena", CustomertFirstName = "Lerato", IdCoNo = "9207150123083", EmailAddress = "lerato@example.com",
+                    PINQuestion = "100000005", SignPIN = "Wildman", IsActive = true,
+                });
+                db.SubmitChanges();
+            }
+            var form = new frmMemberProfile { RegFrom = clsClientRegistration.RegistrationFrom.Customer, CustomerNumber = "TGH001" };
+            string[] shown = null;
+            var user = new User()
+                .Then(form, () =>
+                {
+                    shown = new[] { "textEdit17", "textEdit27", "txtIDNUmber", "txtDOB", "txtEMailAddress" }.Select(n => Text(form, n)).ToArray();
+                    Click(form, "btnSubmit");
+                })
+                .Answer(DialogResult.OK)
+                .When(() => true, () => Click(form, "btnCloseInvForm"));
+            user.Play(form, modal: true);
+
+            var shop = new[] { "Lerato", "Mokoena", "9207150123083", "1992-07-15T00:00:00Z", "lerato@example.com" };
+            Assert.Equal(shop, shown);
+            Assert.Equal("Member Profile Update Successful", user.Messages.Single());
+            var request = new MemberProfileService.MemberProfileRetrieve { memberCommObject = new MemberProfileService.MemberCommObject { membershipNumber = "100000005" } };
+            clsClientRegistration.MemberProfileRetrieve(request, out var reply);
+            var sent = reply.memberProfileResponse;
+            Assert.Equal(shop, new[] { sent.givenNames, sent.surname, sent.nationalIdNum, sent.birthDate, sent.emailAddress });
         }
 
         /// <summary>A receipt's payment of cash (and 1.00 by card), due: the card's MYBO rands and 3.00 more.</summary>
