@@ -309,6 +309,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         BindingSource clampedSource;
         int focusedRow = GridControl.InvalidRowHandle;
         bool initializing, binding;
+        List<int> keptSelection;
         IBindingList boundList;
         Type boundType;
 
@@ -320,6 +321,19 @@ namespace DevExpress.XtraGrid.Views.Grid
             grid.CurrentCellChanged += (s, e) => FocusChanged();
             grid.BindingContextChanged += (s, e) => ListChanged(null, null);
             grid.CellMouseClick += (s, e) => CellClicked(e);
+            // Mono's DataGridView clears the selection when a click moves its BindingSource's position:
+            // a Ctrl+click keeps the rows selected before it and toggles the clicked one.
+            grid.MouseDown += (s, e) => keptSelection = Control.ModifierKeys == Keys.Control && grid.MultiSelect
+                ? grid.SelectedRows.Cast<DataGridViewRow>().Select(r => r.Index).ToList() : null;
+            grid.CellMouseUp += (s, e) =>
+            {
+                if (keptSelection == null || e.RowIndex < 0)
+                    return;
+                bool was = keptSelection.Remove(e.RowIndex);
+                keptSelection.ForEach(i => grid.Rows[i].Selected = true);
+                grid.Rows[e.RowIndex].Selected = !was;
+                keptSelection = null;
+            };
             grid.MouseUp += (s, e) => MouseUp?.Invoke(this, e);
             grid.CellFormatting += (s, e) => FormatUnboundCell(e);
             grid.DataError += (s, e) => e.ThrowException = false;
