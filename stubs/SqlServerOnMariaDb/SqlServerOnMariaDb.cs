@@ -2,8 +2,8 @@
  * Stand-in for SQL Server: an ADO.NET provider that passes each command to MariaDB through
  * MySqlConnector. The session runs in sql_mode MSSQL, so [bracketed] names are read as MariaDB
  * reads `quoted` ones; only what MariaDB lacks of SQL Server's dialect is rewritten (TOP, CONVERT,
- * SCOPE_IDENTITY, + joining strings). Values stay parameters. App.config registers the factory under the invariant
- * name SqlServerOnMariaDb.
+ * SCOPE_IDENTITY, + joining strings). Values stay parameters. App.config registers the factory
+ * under the invariant name SqlServerOnMariaDb.
  */
 using System;
 using System.Data;
