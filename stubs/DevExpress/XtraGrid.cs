@@ -391,11 +391,11 @@ namespace DevExpress.XtraGrid.Views.Grid
             ShowFooter();
         }
 
-        /// <summary>The selected row handles in order, or the focused row when none is selected.</summary>
+        /// <summary>The selected row handles in order; a view without multi-select answers its focused row when none is selected.</summary>
         public int[] GetSelectedRows()
         {
             int[] rows = grid.SelectedRows.Cast<DataGridViewRow>().Select(r => r.Index).OrderBy(i => i).ToArray();
-            return rows.Length > 0 || FocusedRowHandle < 0 ? rows : new[] { FocusedRowHandle };
+            return rows.Length > 0 || FocusedRowHandle < 0 || OptionsSelection.MultiSelect ? rows : new[] { FocusedRowHandle };
         }
 
         public GridHitInfo CalcHitInfo(Point point)

@@ -104,6 +104,13 @@ namespace ElviZo.Tests
                 Application.DoEvents();
             }
 
+            /// <summary>Leaves no row of a view selected; the focused row stays.</summary>
+            public void Deselect(string view)
+            {
+                Cells(Field<GridView>(view)).ClearSelection();
+                Application.DoEvents();
+            }
+
             /// <summary>A left click on the cell of a field (its button, when the column has one).</summary>
             public void Click(string view, int row, string field)
             {
@@ -362,7 +369,7 @@ namespace ElviZo.Tests
         }
 
         [Fact]
-        public void Registering_selected_clients_stores_their_new_card_and_counts_them()
+        public void Registering_selected_clients_stores_their_new_card_and_counts_them_and_none_when_none_is_selected()
         {
             string id = "85" + DateTime.Now.Ticks.ToString().Substring(7, 11);
             AddCustomer("TRG001", "0", "new.member@example.com", id);
@@ -372,7 +379,13 @@ namespace ElviZo.Tests
                 screen.Choose("Client Registration");
                 screen.Load();
                 screen.Focus("gvCust", screen.Row("gvCust", "CustomerNumber", "TRG001"));
+                screen.Deselect("gvCust");
+                object listed = screen.Field<BindingSource>("bsCustomerList").DataSource;
+                screen.Press("btnRegisterSelectedClients");
+                screen.Until(() => screen.Field<BindingSource>("bsCustomerList").DataSource != listed && !screen.Field<Control>("pgpProcessBalances").Visible);
+                Assert.Equal(("0", "0"), (screen.Field<Control>("txtRegistered").Text, Stored("TRG001").PINQuestion));
 
+                screen.Focus("gvCust", screen.Row("gvCust", "CustomerNumber", "TRG001"));
                 screen.Press("btnRegisterSelectedClients");
                 screen.Until(() => screen.Field<Control>("txtRegistered").Text == "1");
                 screen.Until(() => !screen.Field<Control>("pgpProcessBalances").Visible);
