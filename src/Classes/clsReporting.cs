@@ -47,13 +47,13 @@ namespace ElviZo.Classes
             var months = General.YearMonthDiff(FromDate, ToDate).TotalMonths;
             if (months > 12) { months = 12; }
             var monthStart = FromDate;
-            // Each pass moves monthStart forward one calendar month from FromDate, so the day of
-            // month in FromDate carries into every later window's start.
-            for (var i = 0; i < months; monthStart = monthStart.AddMonths(1), i++)
+            // The first window starts at FromDate; each later pass starts on the first day of the
+            // following calendar month.
+            for (var i = 0; i < months; monthStart = new DateTime(monthStart.Year, monthStart.Month, 1).AddMonths(1), i++)
             {
-                // Hours and minutes are added so that transactions later on the end day still fall
-                // inside the inclusive upper bound used by GetTransactionAmounts.
-                var monthEnd = General.GetTheLastDayOfMonth(monthStart).AddHours(23.0).AddMinutes(59.0);
+                // The bound is set to the last tick of the end day so that transactions later on
+                // the end day still fall inside the inclusive upper bound used by GetTransactionAmounts.
+                var monthEnd = General.GetTheLastDayOfMonth(monthStart).AddDays(1.0).AddTicks(-1);
                 // The array holds accrual, refund and redemption in that order, already converted
                 // and rounded.
                 var stats = GetTransactionAmounts(monthStart, monthEnd);
@@ -62,7 +62,7 @@ namespace ElviZo.Classes
                 var red = stats[2];
                 // Redemption as a percentage of accruals net of refunds: accrual 3.00, refund 1.00
                 // and redemption 0.50 give 0.50 / 2.00 * 100 = 25.
-                var redPerc = (red / (amt - refs)) * 100.0;
+                var redPerc = (amt - refs) == 0 ? 0.0 : (red / (amt - refs)) * 100.0;
                 amtTotal += amt;
                 refTotal += refs;
                 redTotal += red;
@@ -227,7 +227,7 @@ namespace ElviZo.Classes
                 mbTotals[2] = redeemed = redemption == 0 ? 0 : Math.Round(redemption / 100.0, 2);
                 // The percentage is taken from the already rounded values: 0.50 redeemed against
                 // 3.00 accrued and 1.00 refunded gives 25.
-                mbTotals[3] = redeemPercent = redeemed / (vatOnAccruals - vatOnRefunds) * 100.0;
+                mbTotals[3] = redeemPercent = (vatOnAccruals - vatOnRefunds) == 0 ? 0.0 : redeemed / (vatOnAccruals - vatOnRefunds) * 100.0;
             }
 
             return mbTotals;

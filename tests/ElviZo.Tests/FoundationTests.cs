@@ -70,6 +70,9 @@ namespace ElviZo.Tests
             Assert.Equal(1.50, stats[2].AmountM1);
             Assert.Equal(50.0, stats[3].AmountM1, 6);
             Assert.Equal(0.0, stats[0].AmountM3);
+            // From the middle of a month the later months are whole ones, and a month with nothing in it gives 0%.
+            stats = clsReporting.GetMonthlyFinStats(new DateTime(2001, 1, 12), new DateTime(2001, 4, 30));
+            Assert.Equal((6.00, 0.0), (stats[0].AmountM2, stats[3].AmountM3));
 
             var totals = clsReporting.GetMBTotals();
             Assert.Equal(new[] { 9.00, 3.00, 1.50 }, totals.Take(3));
