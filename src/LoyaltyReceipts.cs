@@ -19,11 +19,12 @@ namespace ElviZo
     {
         public static void PrintLoyaltyPointReceipt(ElviZo.LoadTransactionsService.BalanceData BD, string CardNumber)
         { 
+            rptReceiptMyBonus xDoc = null;
             try
             {
                 MelvinixPrinting.Classes.GenPrinting.ReportParameters rp = new GenPrinting.ReportParameters();
                 rp = GenPrinting.GetReportParameters(false);
-                rptReceiptMyBonus xDoc = new rptReceiptMyBonus();
+                xDoc = new rptReceiptMyBonus();
                 xDoc.bsReportParameters.DataSource = rp;
                 xDoc.bsBalanceData.DataSource = BD;
                 // The card number goes into the report's first parameter by position, so it
@@ -36,15 +37,20 @@ namespace ElviZo
                     // The printer name is looked up again here rather than reused from the status
                     // check above.
                     xDoc.Print(UserInfo.GetUserRecieptPrinter(PubClass.PUserName));
-                    xDoc.Dispose();
                 }
                 else
                 {
                     XtraMessageBox.Show("Default Printer is not online. Please check the printer to continue.", "Printer Offline", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                XtraMessageBox.Show("The receipt could not be printed: " + ex.Message, "Print Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            finally
+            {
+                if (xDoc != null)
+                    xDoc.Dispose();
             }
         }
     }
