@@ -415,7 +415,7 @@ namespace VeldeVex
             List<RedundantReportItem> StockBalance = new List<RedundantReportItem>();
 
             double totalInventoryCost = redundantItems.Sum(x => x.TotalCost);
-            var groupTotals = redundantItems.GroupBy(x => x.InvGroup)
+            var groupTotals = redundantItems.GroupBy(x => x.InvGroup ?? "")
                           .ToDictionary(g => g.Key, g => g.Sum(x => x.TotalCost));
             var classTotals = redundantItems.GroupBy(x => x.Index)
                                             .ToDictionary(g => g.Key, g => g.Sum(x => x.TotalCost));
@@ -439,13 +439,13 @@ namespace VeldeVex
                 Balance.Index = index;
                 Balance.StockClass = item.Key.StockClass;
                 Balance.StockClassDescr = item.Key.StockClassDescr;
-                Balance.TotalGroupCost = groupTotals[invGroup];
+                Balance.TotalGroupCost = groupTotals[invGroup ?? ""];
                 Balance.TotalClassCost = classTotals[index];
                 Balance.TotalInventoryCost = totalInventoryCost;
                 // The band's share of its group's cost, rounded to two places. With a group cost
                 // of 1000 and 250 of it in this band, the result is 25. A zero group total gives 0
                 // instead of dividing.
-                Balance.PercentageofGroup = groupTotals[invGroup] == 0 ? 0 : Math.Round((itemTotalCost / groupTotals[invGroup]) * 100, 2);
+                Balance.PercentageofGroup = groupTotals[invGroup ?? ""] == 0 ? 0 : Math.Round((itemTotalCost / groupTotals[invGroup ?? ""]) * 100, 2);
                 // The band's share of all stock cost across every group, not this row's share.
                 // With 300 of 1200 in the band, every row of that band shows 25.
                 Balance.PercentageOfClass = totalInventoryCost == 0 ? 0 : Math.Round(((classTotals[index]) / (totalInventoryCost)) * 100, 2);
