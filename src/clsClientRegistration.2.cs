@@ -74,7 +74,7 @@ namespace ElviZo
             {
                 Response[0] = "FAIL";
                 Response[1] = e.ToString();
-                MBClient.Close();
+                MBClient.Abort();
             }
             return Response;
 
@@ -638,7 +638,14 @@ namespace ElviZo
             MelvinixDataLib.Customer Cust = new MelvinixDataLib.Customer();
             MelvinixDataLib.MelvinixDataContext Context = new MelvinixDataLib.MelvinixDataContext();
 
-            Cust = Context.Customers.Where(x => x.CustomerNumber == CustomerNumber).FirstOrDefault();
+            try
+            {
+                Cust = Context.Customers.Where(x => x.CustomerNumber == CustomerNumber).FirstOrDefault();
+            }
+            finally
+            {
+                Context.Dispose();
+            }
 
             QuickRegAdd QRA = new QuickRegAdd();
             // The customer's address code is matched against BOXCODE; null means no region row was
