@@ -76,14 +76,14 @@ namespace ElviZo
                 Response[0] = "FAIL";
                 Response[1] = "TimeoutException";
 
-                MPS.Close();
+                MPS.Abort();
             }
             catch (System.ServiceModel.CommunicationException ex)
             {
                 Response[0] = "FAIL";
                 Response[1] = ex.ToString();
 
-                MPS.Close();
+                MPS.Abort();
             }
             return Response;
         }
@@ -242,14 +242,14 @@ namespace ElviZo
                 Response[0] = "FAIL";
                 Response[1] = "TimeoutException";
 
-                MPS.Close();
+                MPS.Abort();
             }
             catch (System.ServiceModel.CommunicationException ex)
             {
                 Response[0] = "FAIL";
                 Response[1] = ex.ToString();
 
-                MPS.Close();
+                MPS.Abort();
             }
             return Response;
         }
