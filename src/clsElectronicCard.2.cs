@@ -53,7 +53,7 @@ namespace ElviZo
             {
                 Result[0] = "FAIL";
                 Result[1] = cex.ToString();
-                ServiceClient.Close();
+                ServiceClient.Abort();
             }
 
             return Result;
