@@ -209,13 +209,13 @@ namespace ElviZo
             {
                 TransResponse[0] = "FAIL";
                 TransResponse[1] = "TimeoutException";
-                BonusClient.Close();
+                BonusClient.Abort();
             }
             catch (CommunicationException ex)
             {
                 TransResponse[0] = "FAIL";
                 TransResponse[1] = ex.ToString();
-                BonusClient.Close();
+                BonusClient.Abort();
             }
             return TransResponse;
         }
@@ -286,8 +286,8 @@ namespace ElviZo
 
                 try
                 {
-                    // Any exception while building the lines is swallowed. The lines built before
-                    // the failure are still sent if i > 0.
+                    // Any exception while building the lines stops the send, and a FAIL response
+                    // is returned with the exception text.
                     InvLine = DB.InvoiceLines.Where(x => x.InvoiceNumber == InvoiceNumber && x.Discount == 0).OrderBy(x => x.ILineID).ToList();
                     // Grouping key example: two rows of part X at 19.99 merge into one group,
                     // while the same part at 18.99 stays in a separate group.
@@ -319,10 +319,10 @@ namespace ElviZo
                             else if (grp.Sum(x => x.Quantity) > Convert.ToDouble(grp.Sum(x => x.CreditQty)))
                             {
                                 TDetail[i] = new TransDetail();
-                                // Net quantity and unit price are each rounded to whole numbers
-                                // before multiplying. Example: qty 3, credit 1, price 19.99 → 2 ×
-                                // 20 × 100 = 4000 cents, not 3998.
-                                TDetail[i].amount = Convert.ToInt32(grp.Sum(x => x.Quantity) - Convert.ToDouble(grp.Sum(x => x.CreditQty))) * Convert.ToInt32(grp.Key.UnitPrice) * 100;
+                                // Net quantity is rounded to a whole number before multiplying by
+                                // the unit price. Example: qty 3, credit 1, price 19.99 → 2 ×
+                                // 19.99 × 100 = 3998 cents.
+                                TDetail[i].amount = Convert.ToInt32(Convert.ToInt32(grp.Sum(x => x.Quantity) - Convert.ToDouble(grp.Sum(x => x.CreditQty))) * Convert.ToDouble(grp.Key.UnitPrice) * 100);
                                 TDetail[i].description = grp.Key.Description;
                                 TDetail[i].linenumber = i + 1;
                                 TDetail[i].productClass = Config.ProductClassID;
@@ -338,6 +338,9 @@ namespace ElviZo
                 }
                 catch (Exception ex)
                 {
+                    i = 0;
+                    Response[0] = "FAIL";
+                    Response[1] = ex.ToString();
                 }
                 if(i > 0)
                 {
@@ -422,7 +425,7 @@ namespace ElviZo
                         if (grp.Sum(x => x.Quantity) > Convert.ToDouble(grp.Sum(x => x.CreditQty)))
                         {
                             TDetail[i] = new TransDetail();
-                            TDetail[i].amount = Convert.ToInt32(grp.Sum(x => x.Quantity) - Convert.ToDouble(grp.Sum(x => x.CreditQty))) * Convert.ToInt32(grp.Key.UnitPrice) * 100;
+                            TDetail[i].amount = Convert.ToInt32(Convert.ToInt32(grp.Sum(x => x.Quantity) - Convert.ToDouble(grp.Sum(x => x.CreditQty))) * Convert.ToDouble(grp.Key.UnitPrice) * 100);
                             TDetail[i].description = grp.Key.Description;
                             TDetail[i].linenumber = i + 1;
                             TDetail[i].productClass = Config.ProductClassID;
@@ -933,8 +936,8 @@ namespace ElviZo
 
             ClientLoadTransactionHeader LTH = new ClientLoadTransactionHeader();
             TransDetail[] TDetail = new TransDetail[1];
-            // This context is replaced with a new one for each non-gift-card line, and none of
-            // them are disposed.
+            // This context is replaced with a new one for each non-gift-card line. Each one is
+            // disposed when it is replaced, and the last one before returning.
             MyBonusDataContext DB = new MyBonusDataContext();
             MBConfiguration Config = new MBConfiguration();
             Config = UniqueID.GetMBConfig();
@@ -959,13 +962,15 @@ namespace ElviZo
                     {
                         if (InventoryDL.GetInventoryItemType(item.PartNumber) != "GIFT CARD")
                         {
+                            DB.Dispose();
                             DB = new MyBonusDataContext();
                             
                             // Matches accrual details saved under the invoice number or the
                             // invoice number with "9" appended. Product codes are compared trimmed
-                            // and case-insensitively. An alias-code accrual does not match a part
-                            // number here.
-                            if (DB.MBTransactionDetails.Any(x => (x.InvoiceNumber == InvoiceNumber || x.InvoiceNumber == InvoiceNumber + "9") && x.ProductCode.ToUpper().Trim() == item.PartNumber.ToUpper().Trim()))
+                            // and case-insensitively, against the part number and against the
+                            // alias code that the source invoice line carried.
+                            string AliasCode = DBFR.InvoiceLines.Where(x => x.InvoiceNumber == InvoiceNumber && x.PartNumber == item.PartNumber).Select(x => x.AliasItemcode).FirstOrDefault() ?? "NA";
+                            if (DB.MBTransactionDetails.Any(x => (x.InvoiceNumber == InvoiceNumber || x.InvoiceNumber == InvoiceNumber + "9") && (x.ProductCode.ToUpper().Trim() == item.PartNumber.ToUpper().Trim() || x.ProductCode.ToUpper().Trim() == AliasCode.ToUpper().Trim())))
                             {
                                 TDetail[i] = new TransDetail();
                                 // Example: qty 2 × 45.50 → 9100 cents. Unlike the accrual, there
@@ -1037,6 +1042,7 @@ namespace ElviZo
                 }
             }
 
+            DB.Dispose();
             return Response;
         }
         /// <summary>
@@ -1237,7 +1243,7 @@ namespace ElviZo
         }
         /// <summary>
         /// Recalculates points and currency for the selected transactions with the same formula as
-        /// InsertLocalTransaction. Any exception stops the run silently, and rows already submitted
+        /// InsertLocalTransaction. Any exception stops the run and is passed on to the caller, and rows already submitted
         /// stay changed.
         /// </summary>
         public static void UpdatePointsAndCurrency(transactionTypes TType, FOptions FilterOption, bool ByDate, DateTime DateFrom, DateTime DateTo)
@@ -1291,7 +1297,7 @@ namespace ElviZo
             }
             catch (Exception ex)
             {
-
+                throw;
             }
         }
         /// <summary>
@@ -1411,8 +1417,8 @@ namespace ElviZo
                     TDetail = TDetail.Where(x => x != null).ToArray();
 
                     LoadTransaction LoadTrans = new LoadTransaction();
-                    // Only Accrual, Refund and Redemption build a request. For any other type,
-                    // such as RefundRedemption, an empty request is sent.
+                    // Only Accrual, Refund, Redemption and RefundRedemption build a request. For
+                    // any other type, an empty request is sent.
                     switch (TType)
                     {
                         case transactionTypes.Accrual:
@@ -1423,6 +1429,9 @@ namespace ElviZo
                             break;
                         case transactionTypes.Redemption:
                             LoadTrans = CreateLoadTransaction(LTH, TDetail, transactionTypes.Redemption);
+                            break;
+                        case transactionTypes.RefundRedemption:
+                            LoadTrans = CreateLoadTransaction(LTH, TDetail, transactionTypes.RefundRedemption);
                             break;
                     }
 
@@ -1612,8 +1621,8 @@ namespace ElviZo
             return Balances;
         }
         /// <summary>
-        /// Returns [units, rands] for a card. Units are the sum of baseUnits, not availUnits, while
-        /// rands are the sum of availRands. On a non-OK enquiry it shows an error box and returns
+        /// Returns [units, rands] for a card. Units are the sum of availUnits, and rands are the
+        /// sum of availRands. On a non-OK enquiry it shows an error box and returns
         /// zeros, so it needs a UI thread.
         /// </summary>
         public static double[] GetSMSBalances(string LoyaltyCardNumber)
@@ -1630,7 +1639,7 @@ namespace ElviZo
             {
                 for (int i = 0; i < LBalances.Count; i++)
                 {
-                    Tunits = Tunits + LBalances[i].baseUnits;
+                    Tunits = Tunits + LBalances[i].availUnits;
                     Trands = Trands + LBalances[i].availRands;
                 }
 
@@ -1664,7 +1673,7 @@ namespace ElviZo
             {
                 for (int i = 0; i < LBalances.Count; i++)
                 {
-                    Tunits = Tunits + LBalances[i].baseUnits;
+                    Tunits = Tunits + LBalances[i].availUnits;
                     Trands = Trands + LBalances[i].availRands;
                 }
                 ErrorResponse[0] = "OK";
@@ -1852,9 +1861,11 @@ namespace ElviZo
         {
             bool Response = false;
 
-            MelvinixDataContext DB = new MelvinixDataContext();
             LayByAgreement LBADat = new LayByAgreement();
-            LBADat = DB.LayByAgreements.Where(x => x.InvoiceNumber == InvoiceNumber && x.TransCancelled == false).FirstOrDefault();
+            using (MelvinixDataContext DB = new MelvinixDataContext())
+            {
+                LBADat = DB.LayByAgreements.Where(x => x.InvoiceNumber == InvoiceNumber && x.TransCancelled == false).FirstOrDefault();
+            }
 
             if (LBADat != null)
             {
