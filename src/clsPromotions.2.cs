@@ -116,13 +116,13 @@ namespace ElviZo
             {
                 Response[0] = "FAIL";
                 Response[1] = "TimeoutException";
-                BonusClient.Close();
+                BonusClient.Abort();
             }
             catch (CommunicationException ce)
             {
                 Response[0] = "FAIL";
                 Response[1] = ce.ToString();
-                BonusClient.Close();
+                BonusClient.Abort();
             }
 
             return Promo_Response;
@@ -194,7 +194,7 @@ namespace ElviZo
             {
                 Response[0] = "FAIL";
                 Response[1] = ce.ToString();
-                BonusClient.Close();
+                BonusClient.Abort();
             }
             return Response;
         }
@@ -316,7 +316,7 @@ namespace ElviZo
                                 x.EndDate == DateTime.ParseExact(item.endDate, "yyyy-MM-dd\"T\"HH:mm:ss",
                                     System.Globalization.CultureInfo.InvariantCulture) && x.CalcMethod == item.calcMethod &&
                                 x.ProductCodes == item.productCodes && x.PromotionDescription.Trim() ==
-                                x.PromotionDescription.Trim()))
+                                item.promotionDescription.Trim()))
                             {
                                 Promotion p = new Promotion();
                                 p.BeginDate = DateTime.ParseExact(item.beginDate, "yyyy-MM-dd\"T\"HH:mm:ss",
@@ -356,7 +356,7 @@ namespace ElviZo
                                             System.Globalization.CultureInfo.InvariantCulture) &&
                                         x.CalcMethod == item.calcMethod &&
                                         x.ProductCodes == item.productCodes &&
-                                        x.PromotionDescription.Trim() == x.PromotionDescription.Trim()).FirstOrDefault();
+                                        x.PromotionDescription.Trim() == item.promotionDescription.Trim()).FirstOrDefault();
                                 p.PromotionID = item.promotionId;
                                 clsDB.SubmitChanges();
                             }
@@ -722,7 +722,7 @@ namespace ElviZo
                                     // A price list keeps a promotion only if it has not yet ended,
                                     // and keeps only items with stock on hand. A promotion list
                                     // keeps everything.
-                                    if (item.EndDate >= DateTime.Now)
+                                    if (item.EndDate >= DateTime.Now.Date)
                                     { PList.Add(PPrint); }
                                     break;
                                 default:
