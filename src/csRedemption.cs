@@ -118,7 +118,7 @@ namespace ElviZo
                         TransactionClosed = true,
                         Warehouse = "GENERAL",
                         Salesman = "SYSTEM",
-                        NoVat = cc.Vatable.Value,
+                        NoVat = !cc.Vatable.Value,
                         Printed = false,
                         Reference = "NA",
                         DeliveryDate = DateTime.Now,
