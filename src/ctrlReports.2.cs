@@ -48,7 +48,7 @@ namespace ElviZo
                     string InvoiceNo = RT.TransactionInvoiceNumber;
                     string CardNo = RT.CardNumber;
 
-                    // Only WMAN and MYBO are mapped here. Any other code leaves Comm holding the
+                    // Only WMAN, MYBO and AGRI are mapped here. Any other code leaves Comm holding the
                     // value from an earlier resubmission.
                     switch(RT.Community)
                     {
@@ -57,6 +57,9 @@ namespace ElviZo
                             break;
                         case "MYBO":
                             Comm = Community.MYBO;
+                            break;
+                        case "AGRI":
+                            Comm = Community.AGRI;
                             break;
                     }
 
@@ -487,8 +490,9 @@ namespace ElviZo
 
                             }
                         }
-                        catch (Exception)
+                        catch (Exception ex)
                         {
+                            XtraMessageBox.Show("Client " + Convert.ToString(gvDuplicateCards.GetRowCellValue(handle, "CustomerNumber")) + " was not reset or registered: " + ex.Message, "MyBonus", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         }
 
                     }
@@ -534,8 +538,9 @@ namespace ElviZo
                             // transaction per second.
                             System.Threading.Thread.Sleep(1000);
                         }
-                        catch (Exception)
+                        catch (Exception ex)
                         {
+                            XtraMessageBox.Show("Transaction " + Convert.ToString(gvLoyalty.GetRowCellValue(handle, "ID")) + " was not updated or resubmitted: " + ex.Message, "MyBonus", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         }
 
                     }
@@ -660,6 +665,7 @@ namespace ElviZo
                 }
                 catch (Exception)
                 {                   
+                    throw;
                 }
             }
             return Percent;
@@ -667,6 +673,13 @@ namespace ElviZo
 
         private void bgwGetStats_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                pgpProcessBalances.Visible = false;
+                XtraMessageBox.Show("Loading statistics failed: " + e.Error.Message, "MyBonus", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
+
             bsFinStats.DataSource = FinData;
 
             // MBTransactions holds accrual, refund, redemption and redemption percentage, in that
