@@ -110,7 +110,7 @@ namespace ElviZo
                 catch (Exception)
                 {
                     // The exception is rethrown, so BackgroundWorker hands it to
-                    // RunWorkerCompleted through e.Error, which that handler never inspects.
+                    // RunWorkerCompleted through e.Error, which that handler inspects.
                     throw;
                 }
             }
@@ -122,9 +122,14 @@ namespace ElviZo
 
         private void bgwProcessBalances_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            // The progress panel is hidden and the grid rebound even when the work failed, and the
-            // grid is then bound to the previous list.
+            // The progress panel is hidden even when the work failed; on failure the error is
+            // shown and the grid keeps its previous binding.
             pgpProcessBalances.Visible = false;
+            if (e.Error != null)
+            {
+                XtraMessageBox.Show(e.Error.Message, "MyBonus", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             bsCardBalances.DataSource = CBalances;
         }
 
@@ -147,9 +152,8 @@ namespace ElviZo
 
         private void bbtnViewProfile_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
         {
-            // The membership number is read from SelectedRow in the balances grid; if that index
-            // came from the other grid, a different row is opened.
-            string card = (string)gvBalances.GetRowCellValue(SelectedRow, "MembershipNumber");
+            // The membership number is read from the focused row of the balances grid.
+            string card = (string)gvBalances.GetRowCellValue(gvBalances.FocusedRowHandle, "MembershipNumber");
             frmMemberProfile frm = new frmMemberProfile();
             frm.RegFrom = clsClientRegistration.RegistrationFrom.Transactions;
             frm.LoyaltyCardNumber = card;
@@ -251,6 +255,12 @@ namespace ElviZo
         private List<RedemptionAnalysis> RAFilter = new List<RedemptionAnalysis>();
         private void bgwAnalizeRedemtions_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                pgpProcessBalances.Visible = false;
+                XtraMessageBox.Show(e.Error.Message, "MyBonus", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             RAFilter = new List<RedemptionAnalysis>();
             pgpProcessBalances.Visible = false;
             // RAFilter and RA end up as the same list instance, so any change made through one is
@@ -305,10 +315,9 @@ namespace ElviZo
                                                         MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
             if (result == DialogResult.Yes)
             {
-                RedemptionAnalysis item = (RedemptionAnalysis)bsRedemptionAnalysis.Current;
-                // The row indexes come from the focus and click handlers of the payments and
-                // redemptions grids, so they refer to whichever child rows were last touched under
-                // the current analysis row, not necessarily the ones on which the menu was opened.
+                RedemptionAnalysis item = SelectedRA;
+                // The analysis row and the row indexes are taken from the redemptions view on
+                // which the menu was opened.
                 RedemptionTransaction tItem = item.Payments[SelectedRowPM].Redemptions[SelectedRowRD];
 
                 int ID = tItem.ID;
@@ -376,6 +385,11 @@ namespace ElviZo
             if (!ByRedPayment && !AnalysisRefresh)
             {
                 DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo hit = gvRedemptions.CalcHitInfo(e.Location);
+                DevExpress.XtraGrid.Views.Grid.GridView view = (DevExpress.XtraGrid.Views.Grid.GridView)sender;
+                DevExpress.XtraGrid.Views.Grid.GridView payView = (DevExpress.XtraGrid.Views.Grid.GridView)view.ParentView;
+                SelectedRowRD = view.GetDataSourceRowIndex(view.FocusedRowHandle);
+                SelectedRowPM = payView.GetDataSourceRowIndex(view.SourceRowHandle);
+                SelectedRA = (RedemptionAnalysis)gvRedempAnanlysis.GetRow(payView.SourceRowHandle);
                 pmRedemtions.ShowPopup(MousePosition);
                 ByRedemption = true;
             }
@@ -387,6 +401,7 @@ namespace ElviZo
 
         private int SelectedRowPM = 0;
         private int SelectedRowRD = 0;
+        private RedemptionAnalysis SelectedRA;
 
         private bool ByDate = false;
 

@@ -298,7 +298,7 @@ namespace DevExpress.XtraGrid.Views.Grid
     {
         internal readonly Panel Host = new Panel { Dock = DockStyle.Fill };
         internal IList<GridLevelNode> Levels;
-        internal GridView ParentView;
+        public GridView ParentView { get; internal set; }
         readonly DataGridView grid = new DataGridView
         {
             Dock = DockStyle.Fill, AutoGenerateColumns = false, AllowUserToAddRows = false, AllowUserToDeleteRows = false,
@@ -373,6 +373,13 @@ namespace DevExpress.XtraGrid.Views.Grid
                     grid.CurrentCell = grid.Rows[value].Cells.Cast<DataGridViewCell>().FirstOrDefault(c => c.Visible);
             }
         }
+
+        /// <summary>The parent view's row whose details this view shows: its focused row.</summary>
+        public int SourceRowHandle => ParentView?.FocusedRowHandle ?? GridControl.InvalidRowHandle;
+
+        public object GetRow(int rowHandle) => Row(rowHandle);
+
+        public int GetDataSourceRowIndex(int rowHandle) => Row(rowHandle) is object row ? ((System.Collections.IList)ListBindingHelper.GetList(grid.DataSource)).IndexOf(row) : -1;
 
         public object GetRowCellValue(int rowHandle, string fieldName)
         {
