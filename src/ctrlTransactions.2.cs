@@ -703,7 +703,7 @@ namespace ElviZo
                         mbTransaction = new MBTransaction();
                         // mbTransaction is kept in a field because the Deduct Points form receives
                         // it after the menu closes.
-                        mbTransaction = (MBTransaction)bsMBTransaction.Current;
+                        mbTransaction = (MBTransaction)gvLoyalty.GetRow(hi.RowHandle);
                         // Points can be deducted only from completed accruals.
                         bbtnDeductPoints.Visibility = (mbTransaction.TransactionType == "Accrual" && mbTransaction.Response0 == "OK") ? DevExpress.XtraBars.BarItemVisibility.Always : DevExpress.XtraBars.BarItemVisibility.Never;
                         popupMenu1.ShowPopup(Control.MousePosition);
