@@ -37,10 +37,11 @@ namespace ElviZo {
             this.aceAccruals = new DevExpress.XtraBars.Navigation.AccordionControlElement();
             this.aceRedemption = new DevExpress.XtraBars.Navigation.AccordionControlElement();
             this.aceRefunds = new DevExpress.XtraBars.Navigation.AccordionControlElement();
-            this.bsMBTransaction = new System.Windows.Forms.BindingSource();
+            this.components = new System.ComponentModel.Container();
+            this.bsMBTransaction = new System.Windows.Forms.BindingSource(this.components);
             this.pnlTop = new DevExpress.XtraEditors.PanelControl();
             this.chkAllCardNumbers = new DevExpress.XtraEditors.CheckEdit();
-            this.barManager1 = new DevExpress.XtraBars.BarManager();
+            this.barManager1 = new DevExpress.XtraBars.BarManager(this.components);
             this.barDockControlTop = new DevExpress.XtraBars.BarDockControl();
             this.barDockControlBottom = new DevExpress.XtraBars.BarDockControl();
             this.barDockControlLeft = new DevExpress.XtraBars.BarDockControl();
@@ -91,7 +92,7 @@ namespace ElviZo {
             this.colCommunityID = new DevExpress.XtraGrid.Columns.GridColumn();
             this.colInvoiced = new DevExpress.XtraGrid.Columns.GridColumn();
             this.colInvoicedDate = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.popupMenu1 = new DevExpress.XtraBars.PopupMenu();
+            this.popupMenu1 = new DevExpress.XtraBars.PopupMenu(this.components);
             this.bbtnDeductPoints = new DevExpress.XtraBars.BarButtonItem();
             ((System.ComponentModel.ISupportInitialize)(this.panelControl1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.accordionControl1)).BeginInit();
