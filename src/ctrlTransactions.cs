@@ -110,7 +110,7 @@ namespace ElviZo
         /// </summary>
         private void ctrlTransactions_Load(object sender, EventArgs e)
         {
-            for (int i = 0; i < pnlDTP.Controls.Count; i++)
+            for (int i = pnlDTP.Controls.Count - 1; i >= 0; i--)
             {
                 pnlDTP.Controls.RemoveAt(i);
             }
@@ -949,9 +949,9 @@ namespace ElviZo
                     SelectedRow = hitInfo.RowHandle;
 
                     mbTransaction = new MBTransaction();
-                    // The transaction comes from the binding source's current item and is kept for
-                    // the deduct-points item.
-                    mbTransaction = (MBTransaction)bsMBTransaction.Current;
+                    // The transaction comes from the clicked row and is kept for the deduct-points
+                    // item.
+                    mbTransaction = (MBTransaction)gvLoyalty.GetRow(hitInfo.RowHandle);
 
                     // Deduct Points appears only for successful accrual rows. The visibility set
                     // here stays until the next right-click resets it.
@@ -990,7 +990,7 @@ namespace ElviZo
 
 
             frmChangeCardNumber f = new frmChangeCardNumber();
-            f.CardNumber = PIN.ToString();
+            f.CardNumber = PIN ?? "";
 
             f.ShowDialog();
 
@@ -1034,7 +1034,7 @@ namespace ElviZo
 
         /// <summary>
         /// Resubmits one transaction without any prompt or message and discards the response. It
-        /// sends the view's TransType, not the row's own type.
+        /// sends Accrual for accrual rows and the view's TransType otherwise.
         /// </summary>
         private void Resubmit(MBTransaction MBT)
         {
@@ -1060,7 +1060,7 @@ namespace ElviZo
             }
             ID = MBT.ID;
            
-            Response = clsLoadTransaction.ResubmitTransaction(InvoiceNumber, CardNumber, ID, TransType, Comm);
+            Response = clsLoadTransaction.ResubmitTransaction(InvoiceNumber, CardNumber, ID, MBT.TransactionType == "Accrual" ? transactionTypes.Accrual : TransType, Comm);
         }
 
         /// <summary>

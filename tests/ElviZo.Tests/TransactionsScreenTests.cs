@@ -375,14 +375,17 @@ namespace ElviZo.Tests
         }
 
         [Fact]
-        public void Deduct_points_opens_the_refund_for_a_completed_accrual()
+        public void Deduct_points_opens_the_refund_for_the_completed_accrual_under_the_mouse()
         {
             DateTime day = Day(16);
             var row = Write(day, "Accrual");
+            var focused = Write(day, "Accrual");
             var grid = List("Accruals", day);
             var before = Application.OpenForms.Cast<Form>().ToList();
 
-            Menu(grid, row, "Deduct Points");
+            grid.CurrentCell = grid[0, RowOf(grid, focused)];
+            RightClick(grid, RowOf(grid, row), "colCustomerNumber");
+            Answering(() => Field<ContextMenuStrip>(screen, "popupMenu1").Items.Cast<ToolStripItem>().Single(i => i.Text == "Deduct Points").PerformClick());
 
             var refund = (frmRefundPoints)Assert.Single(OpenedSince(before));
             Assert.Equal(row.ID, refund.transaction.ID);
