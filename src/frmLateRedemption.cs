@@ -139,6 +139,7 @@ namespace ElviZo
             if (clsLoadTransaction.CheckReceiptForRedemptionTransaction(ReceiptMYBO) || clsLoadTransaction.CheckReceiptForRedemptionTransaction(ReceiptWM))
             {
                 XtraMessageBox.Show("This Payment has already been redeemed.", "MyBonus", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                btnRedeem.Visible = false;
             }
             else
             {
@@ -327,31 +328,6 @@ namespace ElviZo
             {
                 double RedeemAmount = Convert.ToDouble(txtLoyaltyAmount.Text);
 
-                // The redeemed amount is taken off the tender matching PaymentMethod. That is the
-                // method derived when the receipt loaded, or the one the cashier picked in rgPM
-                // afterwards. The other tenders are left as they are.
-                switch (PaymentMethod)
-                {
-                    case clsPaymentProcessing.PaymentMethodPayment.BANKTRANSFER:
-                        Paymentrecord.BankTransfer = Paymentrecord.BankTransfer.Value - (float)Convert.ToDouble(RedeemAmount);
-                        break;
-                    case clsPaymentProcessing.PaymentMethodPayment.CASH:
-                        Paymentrecord.Cash = (float)Paymentrecord.Cash.Value - (float)Convert.ToDouble(RedeemAmount);
-                        break;
-                    case clsPaymentProcessing.PaymentMethodPayment.CHEQUE:
-                        Paymentrecord.Cheque = (float)Paymentrecord.Cheque.Value - (float)Convert.ToDouble(RedeemAmount);
-                        break;
-                    case clsPaymentProcessing.PaymentMethodPayment.CREDITCARD:
-                        Paymentrecord.CreditCard = (float)Paymentrecord.CreditCard.Value - (float)Convert.ToDouble(RedeemAmount);
-                        break;
-                    case clsPaymentProcessing.PaymentMethodPayment.GIFTCARD:
-                        Paymentrecord.Voucher = (float)Paymentrecord.Voucher.Value - (float)Convert.ToDouble(RedeemAmount);
-                        break;
-                    case clsPaymentProcessing.PaymentMethodPayment.LOYALTY:
-                        Paymentrecord.Loyalty = (float)Paymentrecord.Loyalty - (float)Convert.ToDouble(RedeemAmount);
-                        break;
-                }
-
                 string[] Result = new string[3];
                 double amountMYBO = 0;
                 double amountWMAN = 0;
@@ -364,6 +340,7 @@ namespace ElviZo
                 {
                     amountMYBO = (double)MBTotalMYBO;
                     amountWMAN = (double)MBTotalWM;
+                    RedeemAmount = amountMYBO + amountWMAN;
                 }
                 else if (RedeemAmount < (double)MBTotalRands)
                 {
@@ -446,8 +423,33 @@ namespace ElviZo
                 // Both communities must report OK. A community with nothing to redeem, or with no
                 // entry in the balance list, is marked OK without a call. If neither product is
                 // listed, Result[0] and Result[1] stay null and this branch is not taken.
-                if (Result[0] == "OK" && Result[1] == "OK")
+                if ((Result[0] ?? Result[1]) == "OK" && (Result[1] ?? Result[0]) == "OK")
                 {
+                    // The redeemed amount is taken off the tender matching PaymentMethod. That is the
+                    // method derived when the receipt loaded, or the one the cashier picked in rgPM
+                    // afterwards. The other tenders are left as they are.
+                    switch (PaymentMethod)
+                    {
+                        case clsPaymentProcessing.PaymentMethodPayment.BANKTRANSFER:
+                            Paymentrecord.BankTransfer = Paymentrecord.BankTransfer.Value - (float)Convert.ToDouble(RedeemAmount);
+                            break;
+                        case clsPaymentProcessing.PaymentMethodPayment.CASH:
+                            Paymentrecord.Cash = (float)Paymentrecord.Cash.Value - (float)Convert.ToDouble(RedeemAmount);
+                            break;
+                        case clsPaymentProcessing.PaymentMethodPayment.CHEQUE:
+                            Paymentrecord.Cheque = (float)Paymentrecord.Cheque.Value - (float)Convert.ToDouble(RedeemAmount);
+                            break;
+                        case clsPaymentProcessing.PaymentMethodPayment.CREDITCARD:
+                            Paymentrecord.CreditCard = (float)Paymentrecord.CreditCard.Value - (float)Convert.ToDouble(RedeemAmount);
+                            break;
+                        case clsPaymentProcessing.PaymentMethodPayment.GIFTCARD:
+                            Paymentrecord.Voucher = (float)Paymentrecord.Voucher.Value - (float)Convert.ToDouble(RedeemAmount);
+                            break;
+                        case clsPaymentProcessing.PaymentMethodPayment.LOYALTY:
+                            Paymentrecord.Loyalty = (float)Paymentrecord.Loyalty - (float)Convert.ToDouble(RedeemAmount);
+                            break;
+                    }
+
                     // This overwrites any Loyalty value changed in the LOYALTY case above, so the
                     // stored loyalty portion always equals the amount redeemed.
                     Paymentrecord.Loyalty = (float)RedeemAmount;
@@ -478,7 +480,7 @@ namespace ElviZo
         {
             var rg = sender as RadioGroup;
 
-            if (rg != null)
+            if (rg != null && Paymentrecord != null)
             {
                 // Get the index of the selected item by the user.
                 int index = rg.SelectedIndex;

@@ -421,21 +421,28 @@ namespace ElviZo.Tests
         }
 
         [Fact]
-        public void Late_redemption_from_the_redemption_analysis_shows_the_card_balance_and_the_amount_to_redeem()
+        public void Late_redemption_from_the_redemption_analysis_shows_the_card_balance_and_the_amount_to_redeem_and_redeems_it_without_MYBO()
         {
-            const string card = "100000002";
+            const string card = "100000002"; // WMAN and AGRI, no MYBO
             string number = Payment(card, out double due);
+            string total = Balances(card).Sum(p => p.availRands).ToString("N2");
             var form = new frmLateRedemption { IsFromReportRecords = true, Receiptnumber = "RC" + number, LoyaltyCardNumber = card, Comm = clsLoadTransaction.Community.WMAN };
             string[] shown = null;
-            new User()
+            var user = new User()
                 .When(() => true, () =>
                 {
                     shown = new[] { "txtTotalAvailableRands", "txtLoyaltyAmount" }.Select(n => Text(form, n)).Append(Field<Control>(form, "btnRedeem").Visible.ToString()).ToArray();
-                    Click(form, "btnClose");
+                    Click(form, "btnRedeem");
                 })
-                .Play(form, modal: true);
+                .Answer(DialogResult.Yes)
+                .Answer(DialogResult.OK)
+                .When(() => true, () => Click(form, "btnClose"));
+            user.Play(form, modal: true);
 
-            Assert.Equal(new[] { Balances(card).Sum(p => p.availRands).ToString("N2"), due.ToString(), "True" }, shown);
+            Assert.Equal(new[] { total, due.ToString(), "True" }, shown);
+            Assert.Contains("Completed", user.Messages.Last());
+            using (var pos = new MelvinixDataLib.MelvinixDataContext())
+                Assert.Equal(due, pos.Payments.Single(x => x.Receipt_Number == "RC" + number).Loyalty, 2);
         }
 
         [Fact]
