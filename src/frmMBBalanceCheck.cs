@@ -43,11 +43,11 @@ namespace ElviZo
             // Key value 13 is Enter, so scanners that end with Enter trigger the lookup.
             if (e.KeyValue == 13)
             {
-                LoyaltyCardNumber = this.txtCardNumber.Text;
                 // The IsBusy check skips a second Enter while a lookup runs, because
                 // RunWorkerAsync throws if the worker is busy.
                 if (this.bgwGetBalance.IsBusy != true)
                 {
+                    LoyaltyCardNumber = this.txtCardNumber.Text;
                     // Start the asynchronous operation.
                     this.bgwGetBalance.RunWorkerAsync();
                 }
@@ -112,7 +112,15 @@ namespace ElviZo
         private void bgwGetBalance_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             // Response is set only by the worker, so this runs after the enquiry returns; if the
-            // worker was cancelled or threw, Response may still be null and this line throws.
+            // worker was cancelled, Response may still be null and this line throws.
+            if (e.Error != null)
+            {
+                DevExpress.XtraEditors.XtraMessageBox.Show("Error Occured - " + e.Error.Message,
+                                     "MyBonus Error",
+                                     MessageBoxButtons.OK,
+                                     MessageBoxIcon.Error);
+                return;
+            }
             if (Response[0].ToString() == "OK")
             {
                 // All three icons start as not-OK and only a matching productId flips one to OK,
@@ -123,6 +131,9 @@ namespace ElviZo
                 this.picWMOK.Visible = false;
                 this.picABNotOK.Visible = true;
                 this.picABOK.Visible = false;
+                txtMBMembershipNumber.Text = txtMBAccruedUnits.Text = txtMBUsedUnits.Text = txtMBAvailableUnits.Text = txtMBAvailableRands.Text = "";
+                txtWMMembershipNumber.Text = txtWMAccruedUnits.Text = txtWMUsedUnits.Text = txtWMAvailableUnits.Text = txtWMAvailableRands.Text = "";
+                txtAGMembershipNumber.Text = txtAGAccruedUnits.Text = txtAGUsedUnits.Text = txtAGAvailableUnits.Text = txtAGAvailableRands.Text = "";
 
                 int totalAvailUnits = 0;
                 decimal totalAvailRands = 0;

@@ -107,7 +107,7 @@ namespace ElviZo.Tests
         static Form Open(string text) => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == text);
 
         [Fact]
-        public void Balance_check_of_a_typed_card_refuses_an_unknown_one()
+        public void Balance_check_of_a_typed_card_refuses_an_unknown_one_and_clears_a_scheme_the_next_card_lacks()
         {
             var form = new frmMBBalanceCheck { AutoCheck = true, LoyaltyCardNumber = "100000001" };
             string[] shown = null;
@@ -117,14 +117,14 @@ namespace ElviZo.Tests
                 .Then(form, () => Type(form, "txtCardNumber", "1000-0000-2", enter: true))
                 .Then(form, () =>
                 {
-                    shown = new[] { "txtWMMembershipNumber", "txtWMAvailableUnits", "txtAGAvailableUnits", "txtTotalAvailableUnits" }.Select(n => Text(form, n)).ToArray();
+                    shown = new[] { "txtWMMembershipNumber", "txtWMAvailableUnits", "txtAGAvailableUnits", "txtTotalAvailableUnits", "txtMBMembershipNumber" }.Select(n => Text(form, n)).ToArray();
                     Click(form, "btnCloseInvForm");
                 });
             user.Play(form, modal: true);
 
             Assert.StartsWith("Error Occured - 101", user.Messages.Single());
             int wman = Units("100000002", "WMAN"), agri = Units("100000002", "AGRI");
-            Assert.Equal(new[] { "100000002", wman.ToString(), agri.ToString(), (wman + agri).ToString() }, shown);
+            Assert.Equal(new[] { "100000002", wman.ToString(), agri.ToString(), (wman + agri).ToString(), "" }, shown);
         }
 
         [Fact]
