@@ -53,9 +53,9 @@ namespace ElviZo
             {
                 CustInfo = (from x in DB.Customers
                             where x.CustomerNumber == CustomerNumber
-                            select x).FirstOrDefault();
+                            select x).FirstOrDefault() ?? CustInfo;
                 // SignPIN carries the community name that GetCommunity maps.
-                Community = CustInfo.SignPIN.Trim(); // Collecting Intitial Community From customer
+                Community = CustInfo.SignPIN?.Trim() ?? Community; // Collecting Intitial Community From customer
             }
 
             GetCommunity();
@@ -123,7 +123,7 @@ namespace ElviZo
         /// </summary>
         void RequestProfiles()
         {
-            if (!bgwLoadBO.IsBusy)
+            if (!bgwLoadBO.IsBusy && !bgwLoadProfile.IsBusy)
             {
                 progressPanel2.Visible = true;
                 bgwLoadBO.RunWorkerAsync();
@@ -169,8 +169,9 @@ namespace ElviZo
                     MPCResp = new MemberProfileListCommunityResponse();
                     Response = clsClientRegistration.MemberProfileListCommunityRetrieve(MProfileList, out MPCResp);
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    Response = new string[] { "ERROR", ex.Message };
                 }
             }
 
@@ -468,7 +469,7 @@ namespace ElviZo
 
         private void leSuburbG_EditValueChanged(object sender, EventArgs e)
         {
-            string PlaceCode = (sender as DevExpress.XtraEditors.LookUpEdit).EditValue.ToString();
+            string PlaceCode = Convert.ToString((sender as DevExpress.XtraEditors.LookUpEdit).EditValue);
             // An empty place code skips the lookup, so clearing the suburb leaves the postal code
             // unchanged.
             if (PlaceCode != "")
@@ -575,6 +576,12 @@ namespace ElviZo
         }
         private void bgwLoadProfile_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                XtraMessageBox.Show("Member Profile Retrieve Failed - " + e.Error.Message, "Failed", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                progressPanel2.Visible = false;
+                return;
+            }
             if (Response[0] == "OK")
             {
                 MPR = new ProfileResponse();
