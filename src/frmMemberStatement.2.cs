@@ -178,16 +178,22 @@ namespace ElviZo
 				{
 					this.MPBalance = new clsClientRegistration.MemberProfile();
 					// The match is on the enum name. If no profile has that community, MPBalance
-					// is null and the next dereference throws. The catch below then absorbs it,
-					// and the balance boxes keep their previous text.
+					// is null, the balance totals keep their previous values and a message is shown.
 					this.MPBalance = (from x in this.MPBalanceList
 						where x.communityId == this.Comm.ToString()
 						select x).FirstOrDefault();
 					List<MemberStatement> RandsRedeemed = (from x in this.MPResp.memberStatementResponse.statements
 						where x.transactionPoints < 0.0
 						select x).ToList();
-					this.TotalBalanceP = (double)this.MPBalance.availUnits;
-					this.TotalBalanceR = (double)this.MPBalance.availRands;
+					if (this.MPBalance != null)
+					{
+						this.TotalBalanceP = (double)this.MPBalance.availUnits;
+						this.TotalBalanceR = (double)this.MPBalance.availRands;
+					}
+					else
+					{
+						MessageBox.Show("No balance was found for the selected member type.");
+					}
 					double redeemedRands = RandsRedeemed.Sum((MemberStatement x) => x.actValue);
 					double accruedRands = this.MPResp.memberStatementResponse.statements.Sum((MemberStatement x) => x.actValue) / 100;
 					// N0 rounds points to whole units and N2 shows rands to cents. For example,
@@ -202,13 +208,19 @@ namespace ElviZo
 						select x;
 				}
 			}
-			catch (Exception)
+			catch (Exception ex)
 			{
+				MessageBox.Show("The statement could not be retrieved: " + ex.Message);
 			}
 		}
 
 		private void btnPrint_Click(object sender, EventArgs e)
 		{
+			if (this.MPResp == null || this.MPResp.memberStatementResponse == null || this.MPResp.memberStatementResponse.statements == null)
+			{
+				MessageBox.Show("Get the statement before printing.");
+				return;
+			}
 			MBConfiguration mbConfig = new MBConfiguration();
 			mbConfig = UniqueID.GetMBConfig();
 			ElviZo.Reports.rptMemStatement rpt = new ElviZo.Reports.rptMemStatement();
