@@ -83,7 +83,12 @@ namespace ElviZo
         private void bgwGetBalance_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             // ResponseR is replaced by the enquiry's out value; if the worker threw before that,
-            // this still reads the initial empty array and element 0 is null.
+            // the worker's error is reported instead of reading the initial empty array.
+            if (e.Error != null)
+            {
+                XtraMessageBox.Show("Error Occured - " + e.Error.Message, "MyBonus Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             if (ResponseR[0].ToString() == "OK")
             {
 
