@@ -68,7 +68,7 @@ namespace ElviZo
             {
                 Response[0] = "FAIL";
                 Response[1] = "TimeoutException";
-                MBClient.Close();
+                MBClient.Abort();
             }
             catch (CommunicationException e)
             {
@@ -119,13 +119,13 @@ namespace ElviZo
             {
                 Response[0] = "FAIL";
                 Response[1] = "TimeoutException";
-                MBClient.Close();
+                MBClient.Abort();
             }
             catch (CommunicationException e)
             {
                 Response[0] = "FAIL";
                 Response[1] = e.ToString();
-                MBClient.Close();
+                MBClient.Abort();
             }
             return Response;
 
@@ -181,13 +181,13 @@ namespace ElviZo
             {
                 Response[0] = "FAIL";
                 Response[1] = "TimeoutException";
-                MBClient.Close();
+                MBClient.Abort();
             }
             catch (CommunicationException e)
             {
                 Response[0] = "FAIL";
                 Response[1] = e.ToString();
-                MBClient.Close();
+                MBClient.Abort();
             }
             return Response;
 
@@ -236,13 +236,13 @@ namespace ElviZo
             {
                 Response[0] = "FAIL";
                 Response[1] = "TimeoutException";
-                MBClient.Close();
+                MBClient.Abort();
             }
             catch (CommunicationException e)
             {
                 Response[0] = "FAIL";
                 Response[1] = e.ToString();
-                MBClient.Close();
+                MBClient.Abort();
             }
             return Response;
 
@@ -289,13 +289,13 @@ namespace ElviZo
             {
                 Response[0] = "FAIL";
                 Response[1] = "TimeoutException";
-                MBClient.Close();
+                MBClient.Abort();
             }
             catch (CommunicationException e)
             {
                 Response[0] = "FAIL";
                 Response[1] = e.ToString();
-                MBClient.Close();
+                MBClient.Abort();
             }
             return Response;
 

@@ -125,14 +125,14 @@ namespace ElviZo
                 Response[0] = "FAIL";
                 Response[1] = "TimeoutException";
 
-                MPS.Close();
+                MPS.Abort();
             }
             catch (System.ServiceModel.CommunicationException ex)
             {
                 Response[0] = "FAIL";
                 Response[1] = ex.ToString();
 
-                MPS.Close();
+                MPS.Abort();
             }
 
             return Response;
@@ -186,14 +186,14 @@ namespace ElviZo
                 Response[0] = "FAIL";
                 Response[1] = "TimeoutException";
 
-                MPS.Close();
+                MPS.Abort();
             }
             catch (System.ServiceModel.CommunicationException ex)
             {
                 Response[0] = "FAIL";
                 Response[1] = ex.ToString();
 
-                MPS.Close();
+                MPS.Abort();
             }
             return Response;
         }
@@ -292,14 +292,14 @@ namespace ElviZo
                 Response[0] = "FAIL";
                 Response[1] = "TimeoutException";
 
-                MPS.Close();
+                MPS.Abort();
             }
             catch (System.ServiceModel.CommunicationException ex)
             {
                 Response[0] = "FAIL";
                 Response[1] = ex.ToString();
 
-                MPS.Close();
+                MPS.Abort();
             }
             return Response;
         }

@@ -47,7 +47,7 @@ namespace ElviZo
             {
                 Result[0] = "FAIL";
                 Result[1] = "TimeoutException";
-                ServiceClient.Close();
+                ServiceClient.Abort();
             }
             catch (CommunicationException cex)
             {

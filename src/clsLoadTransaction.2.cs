@@ -1523,13 +1523,13 @@ namespace ElviZo
             {
                 Response[0] = "FAIL";
                 Response[1] = "TimeoutException";
-                BonusClient.Close();
+                BonusClient.Abort();
             }
             catch (CommunicationException ex)
             {
                 Response[0] = "FAIL";
                 Response[1] = ex.ToString();
-                BonusClient.Close();
+                BonusClient.Abort();
             }
 
             return BData;

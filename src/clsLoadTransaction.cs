@@ -596,13 +596,13 @@ namespace ElviZo
                 // be recognised by comparing Response1 with that text.
                 response[0] = "FAIL";
                 response[1] = "TimeoutException";
-                BonusClient.Close();
+                BonusClient.Abort();
             }
             catch (System.ServiceModel.CommunicationException ex)
             {
                 response[0] = "FAIL";
                 response[1] = ex.ToString();
-                BonusClient.Close();
+                BonusClient.Abort();
             }
 
             return response;
@@ -1731,13 +1731,13 @@ namespace ElviZo
             {
                 Response[0] = "FAIL";
                 Response[1] = "TimeoutException";
-                BonusClient.Close();
+                BonusClient.Abort();
             }
             catch (System.ServiceModel.CommunicationException ex)
             {
                 Response[0] = "FAIL";
                 Response[1] = ex.ToString();
-                BonusClient.Close();
+                BonusClient.Abort();
             }
             return Result;
         }

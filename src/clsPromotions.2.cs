@@ -188,7 +188,7 @@ namespace ElviZo
             {
                 Response[0] = "FAIL";
                 Response[1] = "TimeoutException";
-                BonusClient.Close();
+                BonusClient.Abort();
             }
             catch (CommunicationException ce)
             {

@@ -131,13 +131,13 @@ namespace ElviZo
                 // "TimeoutException".
                 Response[0] = "FAIL";
                 Response[1] = "TimeoutException";
-                client.Close();
+                client.Abort();
             }
             catch (CommunicationException ex)
             {
                 Response[0] = "FAIL";
                 Response[1] = ex.ToString();
-                client.Close();
+                client.Abort();
             }
             return OpResp;
         }
@@ -211,13 +211,13 @@ namespace ElviZo
             {
                 Response[0] = "FAIL";
                 Response[1] = "TimeoutException";
-                client.Close();
+                client.Abort();
             }
             catch (CommunicationException ex)
             {
                 Response[0] = "FAIL";
                 Response[1] = ex.ToString();
-                client.Close();
+                client.Abort();
             }
             return Response;
         }
