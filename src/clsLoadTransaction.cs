@@ -739,7 +739,9 @@ namespace ElviZo
                 }
                 catch (Exception Ex)
                 {
-
+                    Count = 0;
+                    Response[0] = "FAIL";
+                    Response[1] = Ex.ToString();
                 }
 
                 // Count counts only filled details, so an invoice made of gift cards, fully
@@ -1229,8 +1231,11 @@ namespace ElviZo
                     if (InventoryDL.GetInventoryItemType(item.PartNumber) != "GIFT CARD")
                     {
                         // Product codes are compared after trimming and upper-casing both sides,
-                        // so case and padding differences in stored codes do not block the match.
-                        if (MBDBContext.MBTransactionDetails.Any(x => (x.InvoiceNumber == InvoiceNumber || x.InvoiceNumber == InvoiceNumber + "9") && x.ProductCode.ToUpper().Trim() == item.PartNumber.ToUpper().Trim()))
+                        // so case and padding differences in stored codes do not block the match,
+                        // against the part number and against the alias code that the invoice line
+                        // carried, under which the accrual was sent.
+                        string AliasCode = FDBContext.InvoiceLines.Where(x => x.InvoiceNumber == InvoiceNumber && x.PartNumber == item.PartNumber).Select(x => x.AliasItemcode).FirstOrDefault() ?? "NA";
+                        if (MBDBContext.MBTransactionDetails.Any(x => (x.InvoiceNumber == InvoiceNumber || x.InvoiceNumber == InvoiceNumber + "9") && (x.ProductCode.ToUpper().Trim() == item.PartNumber.ToUpper().Trim() || x.ProductCode.ToUpper().Trim() == AliasCode.ToUpper().Trim())))
                         {
                             TDetail[Count] = new TransDetail();
                             // Example: 2 units at 49.99 give 99.98, sent as 9998 cents with
@@ -1826,8 +1831,8 @@ namespace ElviZo
 
         /// <summary>
         /// Returns a card's units in slot 0 and rands in slot 1, summed across all its member
-        /// profiles. Slot 0 sums baseUnits, not availUnits, while slot 1 sums availRands. When the
-        /// enquiry does not return "OK", a DevExpress error box is shown and both slots are 0.
+        /// profiles: slot 0 sums availUnits and slot 1 sums availRands. When the enquiry does not
+        /// return "OK", a DevExpress error box is shown and both slots are 0.
         /// </summary>
         public static double[] GetSMSBalances(string LoyaltyCardNumber)
         {
@@ -1841,7 +1846,7 @@ namespace ElviZo
             {
                 for(int i = 0; i < Member.Count;i++)
                 {
-                    BlncU += Member[i].baseUnits;
+                    BlncU += Member[i].availUnits;
                     BlncR += Member[i].availRands;
                 }
             }
@@ -1874,7 +1879,7 @@ namespace ElviZo
             {
                 for (int i = 0; i < Member.Count; i++)
                 {
-                    BlncU += Member[i].baseUnits;
+                    BlncU += Member[i].availUnits;
                     BlncR += Member[i].availRands;
                 }
                 ErrorResponse[0] = "OK";
@@ -2095,10 +2100,12 @@ namespace ElviZo
         public static bool IsInvoiceLayByed(string InvoiceNumber)
         {
             bool result = false;
-            MelvinixDataContext FDBContext = new MelvinixDataContext();
-            if(FDBContext.LayByAgreements.Where(x => x.InvoiceNumber == InvoiceNumber && x.TransCancelled == false).FirstOrDefault() != null)
+            using (MelvinixDataContext FDBContext = new MelvinixDataContext())
             {
-                result = true;
+                if(FDBContext.LayByAgreements.Where(x => x.InvoiceNumber == InvoiceNumber && x.TransCancelled == false).FirstOrDefault() != null)
+                {
+                    result = true;
+                }
             }
             return result;
         }

@@ -148,16 +148,19 @@ namespace ElviZo.Tests
         }
 
         [Fact]
-        public void Credit_note_refunds_only_items_sent_with_the_invoice_with_their_loyalty_bonus()
+        public void Credit_note_refunds_only_items_sent_with_the_invoice_also_under_their_alias_with_their_loyalty_bonus()
         {
             string invoice = No("PCI"), note = No("PCC");
             var feed = Line("PCFEED", 2, 325.00);
             feed.LoyaltyDiscountAmount = 18.99;
-            Invoice(invoice, "NA", feed, Line("PCSALT", 1, 50));
+            var bolt = Line("PCBOLT", 1, 40.00);
+            bolt.AliasItemcode = "PCBOLT-A";
+            Invoice(invoice, "NA", feed, Line("PCSALT", 1, 50), bolt);
             using (var db = new MyBonusDataContext())
             {
-                // The accrual of the invoice sent the mash only.
+                // The accrual of the invoice sent the mash, and the bolt under its alias code.
                 db.MBTransactionDetails.InsertOnSubmit(new MBTransactionDetail { InvoiceNumber = invoice, LineNumber = 1, Amount = 65000, ProductCode = "PCFEED", ProductClass = "WIL1", Quantity = 2, Description = "PCFEED" });
+                db.MBTransactionDetails.InsertOnSubmit(new MBTransactionDetail { InvoiceNumber = invoice, LineNumber = 2, Amount = 4000, ProductCode = "PCBOLT-A", ProductClass = "WIL1", Quantity = 1, Description = "PCBOLT" });
                 db.SubmitChanges();
             }
             using (var db = new MelvinixDataContext())
@@ -167,6 +170,7 @@ namespace ElviZo.Tests
                 {
                     new CreditNoteLine { CreditNoteNumber = note, PartNumber = "PCFEED", Description = "PCFEED", Quantity = 1, Unit_Price = 325.00 },
                     new CreditNoteLine { CreditNoteNumber = note, PartNumber = "PCSALT", Description = "PCSALT", Quantity = 1, Unit_Price = 50 },
+                    new CreditNoteLine { CreditNoteNumber = note, PartNumber = "PCBOLT", Description = "PCBOLT", Quantity = 1, Unit_Price = 40.00 },
                 });
                 db.SubmitChanges();
             }
@@ -175,9 +179,9 @@ namespace ElviZo.Tests
             Assert.Equal("OK", CreateRefundTransactionFromCreditNote(note, "C001", Card, Card, Community.MYBO)[0]);
 
             var (header, lines) = Stored(note);
-            Assert.Equal((34399.0, "Refund"), (header.Amount, header.TransactionType));
-            Assert.Equal(new[] { ("PCFEED", 32500), ("LOYALTY DISC", 1899) }, lines.Select(x => (x.ProductCode, x.Amount)));
-            Assert.Equal(before - 162 - 9, Points());
+            Assert.Equal((38399.0, "Refund"), (header.Amount, header.TransactionType));
+            Assert.Equal(new[] { ("PCFEED", 32500), ("LOYALTY DISC", 1899), ("PCBOLT", 4000) }, lines.Select(x => (x.ProductCode, x.Amount)));
+            Assert.Equal(before - 162 - 9 - 20, Points());
         }
 
         [Fact]
