@@ -772,11 +772,10 @@ namespace ElviZo
                                     ProPrint.Add(ProPr);
                                     break;
                                 case PrintOptions.PriceList:
-                                    // The end date is compared with the current date and time. A
-                                    // promotion whose end date is stored at midnight therefore
-                                    // drops off the price list from that midnight on. The
+                                    // The end date is compared with the current date, so a
+                                    // promotion stays on the price list through its last day. The
                                     // percentage options below make no end-date check.
-                                    if (pr.EndDate >= DateTime.Now)
+                                    if (pr.EndDate >= DateTime.Now.Date)
                                     {
                                         ProPrint.Add(ProPr);
                                     }
