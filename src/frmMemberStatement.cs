@@ -144,8 +144,15 @@ namespace ElviZo
                     MPBalance = new MemberProfile();
                     MPBalance = MPBalanceList.Where(x => x.communityId == Comm.ToString()).FirstOrDefault();
 
-                    TotalBalanceP = MPBalance.availUnits;
-                    TotalBalanceR = (double)MPBalance.availRands;
+                    if (MPBalance != null)
+                    {
+                        TotalBalanceP = MPBalance.availUnits;
+                        TotalBalanceR = (double)MPBalance.availRands;
+                    }
+                    else
+                    {
+                        MessageBox.Show("No balance was found for the selected member type.");
+                    }
 
                     // N0 rounds to whole points and N2 keeps two decimals; for example, 1234.5
                     // shows as 1,235 and 1,234.50 under an English culture.
@@ -160,12 +167,17 @@ namespace ElviZo
             }
             catch (Exception ex)
             {
-
+                MessageBox.Show("The statement could not be retrieved: " + ex.Message);
             }
         }
 
         private void btnPrint_Click(object sender, EventArgs e)
         {
+            if (MPResp == null || MPResp.memberStatementResponse == null || MPResp.memberStatementResponse.statements == null)
+            {
+                MessageBox.Show("Get the statement before printing.");
+                return;
+            }
             MBConfiguration MB = new MBConfiguration();
 
             MB = UniqueID.GetMBConfig();
