@@ -318,7 +318,7 @@ namespace ElviZo
  
         private void bbtnViewCust_Click(object sender, EventArgs e)
         {
-            string CustNumber = (string)gvCust.GetRowCellValue(SelectedRow, "CustomerNumber");
+            string CustNumber = (string)gvCust.GetRowCellValue(gvCust.FocusedRowHandle, "CustomerNumber");
             clsFormView.ViewCustomer(CustNumber.ToString(), true);
         }
 

@@ -287,7 +287,7 @@ namespace ElviZo
         private void bbtnViewCustAnalysis_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
         {
             // If the cell holds no value, the cast gives null and ToString throws.
-            string ID = (string)gvRedempAnanlysis.GetRowCellValue(SelectedRow, "CustomerNumber");
+            string ID = (string)gvRedempAnanlysis.GetRowCellValue(gvRedempAnanlysis.FocusedRowHandle, "CustomerNumber");
             clsFormView.ViewCustomer(ID.ToString());
         }
 
@@ -422,9 +422,8 @@ namespace ElviZo
 
         private void bbtnRedempViewProfile_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
         {
-            // The card number is read from the redemption analysis grid, using the shared
-            // SelectedRow index.
-            string card = (string)gvRedempAnanlysis.GetRowCellValue(SelectedRow, "CardNumber");
+            // The card number is read from the focused row of the redemption analysis grid.
+            string card = (string)gvRedempAnanlysis.GetRowCellValue(gvRedempAnanlysis.FocusedRowHandle, "CardNumber");
             frmMemberProfile frm = new frmMemberProfile();
             frm.RegFrom = clsClientRegistration.RegistrationFrom.Transactions;
             frm.LoyaltyCardNumber = card;
