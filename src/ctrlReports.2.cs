@@ -313,6 +313,11 @@ namespace ElviZo
             // CList is only replaced in DoWork, so it is bound here, on the UI thread, once the
             // worker has finished.
             pgpProcessBalances.Visible = false;
+            if (e.Error != null)
+            {
+                XtraMessageBox.Show(e.Error.Message, "MyBonus", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             bsCustomerList.DataSource = CList;
         }
  
