@@ -65,7 +65,7 @@ namespace ElviZo
 
         private void txtReceiptNumber_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == (char)13)
+            if (e.KeyCode == Keys.Enter)
             {
                 try
                 {

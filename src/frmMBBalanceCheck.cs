@@ -40,8 +40,8 @@ namespace ElviZo
 
         private void txtCardNumber_KeyDown(object sender, KeyEventArgs e)
         {
-            // Key value 13 is Enter, so scanners that end with Enter trigger the lookup.
-            if (e.KeyValue == 13)
+            // Scanners end with Enter, so they trigger the lookup.
+            if (e.KeyCode == Keys.Enter)
             {
                 // The IsBusy check skips a second Enter while a lookup runs, because
                 // RunWorkerAsync throws if the worker is busy.

@@ -507,9 +507,8 @@ namespace ElviZo
 
         private void txtCardNumber_KeyDown(object sender, KeyEventArgs e)
         {
-            // Key value 13 is Enter. It starts a product-list lookup for the card typed in the
-            // box.
-            if (e.KeyValue == 13)
+            // Enter starts a product-list lookup for the card typed in the box.
+            if (e.KeyCode == Keys.Enter)
             {
                 LoyaltyCardNumber = General.CleanNumber(txtCardNumber.Text);
                 MCO.membershipNumber = LoyaltyCardNumber;
