@@ -331,7 +331,7 @@ namespace ElviZo
                 string[] Result = new string[3];
                 double amountMYBO = 0;
                 double amountWMAN = 0;
-                double Loyaltyamt = (double)RedeemAmount;
+                double Loyaltyamt = RedeemAmount;
                 // The redemption amount is split across the two communities, with MYBO filled
                 // first and WMAN taking what remains. For example, with 150 to redeem, MYBO at 100
                 // and WMAN at 80 (180 in total), MYBO gets 100 and WMAN gets 50. If the amount is
@@ -349,11 +349,11 @@ namespace ElviZo
                         if (RedeemAmount >= (double)MBTotalMYBO)
                         {
                             amountMYBO = (double)MBTotalMYBO;
-                            Loyaltyamt = (double)RedeemAmount - amountMYBO;
+                            Loyaltyamt = RedeemAmount - amountMYBO;
                         }
                         else
                         {
-                            amountMYBO = (double)RedeemAmount;
+                            amountMYBO = RedeemAmount;
                             Loyaltyamt = 0;
                         }
                     }
@@ -392,7 +392,7 @@ namespace ElviZo
                             // Comm is set before each call, because the same field selects the
                             // community for both sends.
                             Comm = clsLoadTransaction.Community.MYBO;
-                            string[] ResultMYBO = clsLoadTransaction.CreateRedeemTransactionFromPayment(ReceiptMYBO, CustomerNumber, MPBalanceList[i].membershipNumber, LoyaltyCardNumber, (double)amountMYBO, Comm);
+                            string[] ResultMYBO = clsLoadTransaction.CreateRedeemTransactionFromPayment(ReceiptMYBO, CustomerNumber, MPBalanceList[i].membershipNumber, LoyaltyCardNumber, amountMYBO, Comm);
 
                             Result[0] = ResultMYBO[0];
                             Result[2] = ResultMYBO[1];
@@ -408,7 +408,7 @@ namespace ElviZo
                         if (amountWMAN > 0)
                         {
                             Comm = clsLoadTransaction.Community.WMAN;
-                            string[] ResultWMAN = clsLoadTransaction.CreateRedeemTransactionFromPayment(ReceiptWM, CustomerNumber, MPBalanceList[i].membershipNumber, LoyaltyCardNumber, (double)amountWMAN, Comm);
+                            string[] ResultWMAN = clsLoadTransaction.CreateRedeemTransactionFromPayment(ReceiptWM, CustomerNumber, MPBalanceList[i].membershipNumber, LoyaltyCardNumber, amountWMAN, Comm);
                             Result[1] = ResultWMAN[0];
                             Result[2] = ResultWMAN[1];
                         }
@@ -431,22 +431,22 @@ namespace ElviZo
                     switch (PaymentMethod)
                     {
                         case clsPaymentProcessing.PaymentMethodPayment.BANKTRANSFER:
-                            Paymentrecord.BankTransfer = Paymentrecord.BankTransfer.Value - (float)Convert.ToDouble(RedeemAmount);
+                            Paymentrecord.BankTransfer = Paymentrecord.BankTransfer.Value - (float)RedeemAmount;
                             break;
                         case clsPaymentProcessing.PaymentMethodPayment.CASH:
-                            Paymentrecord.Cash = (float)Paymentrecord.Cash.Value - (float)Convert.ToDouble(RedeemAmount);
+                            Paymentrecord.Cash = (float)Paymentrecord.Cash.Value - (float)RedeemAmount;
                             break;
                         case clsPaymentProcessing.PaymentMethodPayment.CHEQUE:
-                            Paymentrecord.Cheque = (float)Paymentrecord.Cheque.Value - (float)Convert.ToDouble(RedeemAmount);
+                            Paymentrecord.Cheque = (float)Paymentrecord.Cheque.Value - (float)RedeemAmount;
                             break;
                         case clsPaymentProcessing.PaymentMethodPayment.CREDITCARD:
-                            Paymentrecord.CreditCard = (float)Paymentrecord.CreditCard.Value - (float)Convert.ToDouble(RedeemAmount);
+                            Paymentrecord.CreditCard = (float)Paymentrecord.CreditCard.Value - (float)RedeemAmount;
                             break;
                         case clsPaymentProcessing.PaymentMethodPayment.GIFTCARD:
-                            Paymentrecord.Voucher = (float)Paymentrecord.Voucher.Value - (float)Convert.ToDouble(RedeemAmount);
+                            Paymentrecord.Voucher = (float)Paymentrecord.Voucher.Value - (float)RedeemAmount;
                             break;
                         case clsPaymentProcessing.PaymentMethodPayment.LOYALTY:
-                            Paymentrecord.Loyalty = (float)Paymentrecord.Loyalty - (float)Convert.ToDouble(RedeemAmount);
+                            Paymentrecord.Loyalty = (float)Paymentrecord.Loyalty - (float)RedeemAmount;
                             break;
                     }
 
