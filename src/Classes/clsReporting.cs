@@ -205,8 +205,8 @@ namespace ElviZo.Classes
             var mbTotals = new double[4];
             using (var dcMyBonus = new MyBonusDataContext())
             {
-                var vatOnAccruals = 0.0;
-                var vatOnRefunds = 0.0;
+                var convertedAccruals = 0.0;
+                var convertedRefunds = 0.0;
                 var redeemed = 0.0;
                 var redeemPercent = 0.0;
 
@@ -222,12 +222,12 @@ namespace ElviZo.Classes
 
                 // Uses the same conversion as GetTransactionAmounts, so these totals are on the
                 // same scale as the monthly figures.
-                mbTotals[0] = vatOnAccruals = accruals == 0 ? 0 : Math.Round(((accruals / 100.0) / 2) * 0.06, 2);
-                mbTotals[1] = vatOnRefunds = refunds == 0 ? 0 : Math.Round(((refunds / 100.0) / 2) * 0.06, 2);
+                mbTotals[0] = convertedAccruals = accruals == 0 ? 0 : Math.Round(((accruals / 100.0) / 2) * 0.06, 2);
+                mbTotals[1] = convertedRefunds = refunds == 0 ? 0 : Math.Round(((refunds / 100.0) / 2) * 0.06, 2);
                 mbTotals[2] = redeemed = redemption == 0 ? 0 : Math.Round(redemption / 100.0, 2);
                 // The percentage is taken from the already rounded values: 0.50 redeemed against
                 // 3.00 accrued and 1.00 refunded gives 25.
-                mbTotals[3] = redeemPercent = (vatOnAccruals - vatOnRefunds) == 0 ? 0.0 : redeemed / (vatOnAccruals - vatOnRefunds) * 100.0;
+                mbTotals[3] = redeemPercent = (convertedAccruals - convertedRefunds) == 0 ? 0.0 : redeemed / (convertedAccruals - convertedRefunds) * 100.0;
             }
 
             return mbTotals;
