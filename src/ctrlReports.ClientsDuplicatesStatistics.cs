@@ -32,7 +32,9 @@ namespace ElviZo
             
             if (ResponseG == DialogResult.Yes)
             {
-                RedemptionAnalysis R = (RedemptionAnalysis)bsRedemptionAnalysis.Current;
+                // The same analysis row as Remove Transaction: the one of the redemptions view on
+                // which the menu was opened.
+                RedemptionAnalysis R = SelectedRA;
 
                 RedemptionTransaction RT = R.Payments[SelectedRowPM].Redemptions[SelectedRowRD];
                 int TransID = RT.ID;
