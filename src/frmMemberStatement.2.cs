@@ -194,8 +194,12 @@ namespace ElviZo
 					{
 						MessageBox.Show("No balance was found for the selected member type.");
 					}
-					double redeemedRands = RandsRedeemed.Sum((MemberStatement x) => x.actValue);
-					double accruedRands = this.MPResp.memberStatementResponse.statements.Sum((MemberStatement x) => x.actValue) / 100;
+					// Lines with points above zero count as accrued and lines below zero as
+					// redeemed, in points and in their rand value, for the printout.
+					this.TotalRedeemedP = (double)RandsRedeemed.Sum((MemberStatement x) => x.transactionPoints);
+					this.TotalRedeemedR = RandsRedeemed.Sum((MemberStatement x) => x.actValue);
+					this.TotalAcrrueP = (double)this.MPResp.memberStatementResponse.statements.Where((MemberStatement x) => x.transactionPoints > 0.0).Sum((MemberStatement x) => x.transactionPoints);
+					this.TotalAcrrueR = this.MPResp.memberStatementResponse.statements.Where((MemberStatement x) => x.transactionPoints > 0.0).Sum((MemberStatement x) => x.actValue);
 					// N0 rounds points to whole units and N2 shows rands to cents. For example,
 					// 1234.5 is shown as "1,235" and "1,234.50", with separators set by the
 					// current culture.
@@ -238,8 +242,8 @@ namespace ElviZo
 			rpt.Parameters["AccR"].Value = this.TotalAcrrueR;
 			rpt.Parameters["RedP"].Value = this.TotalRedeemedP;
 			rpt.Parameters["RedR"].Value = this.TotalRedeemedR;
-			// Only the balance parameters, the membership number and the customer name are
-			// assigned anywhere in this form. The other totals keep the values their fields hold.
+			// The invoice and account-payment totals are assigned nowhere in this form and keep
+			// the values their fields hold.
 			rpt.Parameters["BalP"].Value = this.TotalBalanceP;
 			rpt.Parameters["BalR"].Value = this.TotalBalanceR;
 			rpt.Parameters["MembershipNumber"].Value = this.LoyaltyCardNumber;

@@ -154,6 +154,13 @@ namespace ElviZo
                         MessageBox.Show("No balance was found for the selected member type.");
                     }
 
+                    // Lines with points above zero count as accrued and lines below zero as
+                    // redeemed, in points and in their rand value (actValue), for the printout.
+                    TotalAcrrueP = MPResp.memberStatementResponse.statements.Where(x => x.transactionPoints > 0).Sum(x => x.transactionPoints);
+                    TotalAcrrueR = MPResp.memberStatementResponse.statements.Where(x => x.transactionPoints > 0).Sum(x => x.actValue);
+                    TotalRedeemedP = MPResp.memberStatementResponse.statements.Where(x => x.transactionPoints < 0).Sum(x => x.transactionPoints);
+                    TotalRedeemedR = MPResp.memberStatementResponse.statements.Where(x => x.transactionPoints < 0).Sum(x => x.actValue);
+
                     // N0 rounds to whole points and N2 keeps two decimals; for example, 1234.5
                     // shows as 1,235 and 1,234.50 under an English culture.
                     txtPointsBalance.Text = TotalBalanceP.ToString("N0");

@@ -205,14 +205,14 @@ namespace ElviZo.Tests
             string invoice = "INV" + DateTime.Now.Ticks % 100000, label = "Refund " + invoice.Substring(3) + "3";
             Assert.Equal("OK", clsLoadTransaction.CreateRefundDuplicateTransaction(invoice, "C002", "100000002", 2.00, clsLoadTransaction.Community.WMAN)[0]);
             var form = new frmMemberStatement { LoyaltyCardNumber = "100000002", CustomerName = "" };
-            string[] dates = null, labels = null, balance = null;
+            string[] dates = null, labels = null, points = null, balance = null;
             string page = null;
             new User()
                 .When(() => true, () =>
                 {
                     Click(form, "btnGetStatement");
                     DataGridView grid = Grid(form, "gridControl1");
-                    (dates, labels) = (Cells(grid, "coltransactionDate"), Cells(grid, "collabel"));
+                    (dates, labels, points) = (Cells(grid, "coltransactionDate"), Cells(grid, "collabel"), Cells(grid, "coltransactionPoints"));
                     balance = new[] { Text(form, "txtPointsBalance"), Text(form, "txtRandsBalance") };
                     Click(form, "btnPrint");
                 })
@@ -229,6 +229,8 @@ namespace ElviZo.Tests
             Assert.Equal(label, labels.Last());
             Assert.Equal(new[] { wman.availUnits.ToString("N0"), wman.availRands.ToString("N2") }, balance);
             Assert.Contains("BalP: " + wman.availUnits, page);
+            Assert.Contains("AccP: " + points.Select(int.Parse).Where(p => p > 0).Sum(), page);
+            Assert.Contains("RedP: " + points.Select(int.Parse).Where(p => p < 0).Sum(), page);
             Assert.Contains("MembershipNumber: 100000002", page);
             Assert.True(page.IndexOf("Opening balance") < page.IndexOf(label));
         }
