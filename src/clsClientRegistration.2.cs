@@ -45,7 +45,8 @@ namespace ElviZo
                 string message = RA.memberProfileResponse.responseMessage;
                 Response[0] = RA.memberProfileResponse.responseCode;
 
-                // An empty message leaves slot 1 empty even when a membership number came back.
+                // With an empty message, slot 1 holds the membership number, or stays empty when
+                // none came back.
                 if (message != "")
                 {
                     if (RA.memberProfileResponse.newMembershipNumber == "")
@@ -54,7 +55,7 @@ namespace ElviZo
                     { Response[1] = RA.memberProfileResponse.newMembershipNumber; }
                 }
                 else
-                { Response[1] = message; }
+                { Response[1] = RA.memberProfileResponse.newMembershipNumber ?? message; }
 
                 MBClient.Close();
             }

@@ -51,14 +51,14 @@ namespace ElviZo
                 Response[0] = MPRResp.memberProfileResponse.responseCode;
                 // With a reply message of "Registered" and a number of "X1", element 1 is "X1".
                 // With the same message and an empty number, element 1 is "Registered". With an
-                // empty message, element 1 is left empty.
+                // empty message, element 1 is the number, or empty when none came back.
                 if (ResponseMessage != "")
                 {
                     Response[1] = (MPRResp.memberProfileResponse.newMembershipNumber == "" ? ResponseMessage : MPRResp.memberProfileResponse.newMembershipNumber);
                 }
                 else
                 {
-                    Response[1] = ResponseMessage;
+                    Response[1] = MPRResp.memberProfileResponse.newMembershipNumber ?? ResponseMessage;
                 }
 
 
