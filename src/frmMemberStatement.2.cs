@@ -198,8 +198,11 @@ namespace ElviZo
 					// redeemed, in points and in their rand value, for the printout.
 					this.TotalRedeemedP = (double)RandsRedeemed.Sum((MemberStatement x) => x.transactionPoints);
 					this.TotalRedeemedR = RandsRedeemed.Sum((MemberStatement x) => x.actValue);
-					this.TotalAcrrueP = (double)this.MPResp.memberStatementResponse.statements.Where((MemberStatement x) => x.transactionPoints > 0.0).Sum((MemberStatement x) => x.transactionPoints);
-					this.TotalAcrrueR = this.MPResp.memberStatementResponse.statements.Where((MemberStatement x) => x.transactionPoints > 0.0).Sum((MemberStatement x) => x.actValue);
+					List<MemberStatement> PointsAccrued = (from x in this.MPResp.memberStatementResponse.statements
+						where x.transactionPoints > 0.0
+						select x).ToList();
+					this.TotalAcrrueP = (double)PointsAccrued.Sum((MemberStatement x) => x.transactionPoints);
+					this.TotalAcrrueR = PointsAccrued.Sum((MemberStatement x) => x.actValue);
 					// N0 rounds points to whole units and N2 shows rands to cents. For example,
 					// 1234.5 is shown as "1,235" and "1,234.50", with separators set by the
 					// current culture.

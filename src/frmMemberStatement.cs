@@ -156,10 +156,12 @@ namespace ElviZo
 
                     // Lines with points above zero count as accrued and lines below zero as
                     // redeemed, in points and in their rand value (actValue), for the printout.
-                    TotalAcrrueP = MPResp.memberStatementResponse.statements.Where(x => x.transactionPoints > 0).Sum(x => x.transactionPoints);
-                    TotalAcrrueR = MPResp.memberStatementResponse.statements.Where(x => x.transactionPoints > 0).Sum(x => x.actValue);
-                    TotalRedeemedP = MPResp.memberStatementResponse.statements.Where(x => x.transactionPoints < 0).Sum(x => x.transactionPoints);
-                    TotalRedeemedR = MPResp.memberStatementResponse.statements.Where(x => x.transactionPoints < 0).Sum(x => x.actValue);
+                    var Accrued = MPResp.memberStatementResponse.statements.Where(x => x.transactionPoints > 0).ToList();
+                    var Redeemed = MPResp.memberStatementResponse.statements.Where(x => x.transactionPoints < 0).ToList();
+                    TotalAcrrueP = Accrued.Sum(x => x.transactionPoints);
+                    TotalAcrrueR = Accrued.Sum(x => x.actValue);
+                    TotalRedeemedP = Redeemed.Sum(x => x.transactionPoints);
+                    TotalRedeemedR = Redeemed.Sum(x => x.actValue);
 
                     // N0 rounds to whole points and N2 keeps two decimals; for example, 1234.5
                     // shows as 1,235 and 1,234.50 under an English culture.
