@@ -111,8 +111,6 @@ namespace ElviZo
 
         private void bgwGetBalance_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            // Response is set only by the worker, so this runs after the enquiry returns; if the
-            // worker was cancelled, Response may still be null and this line throws.
             if (e.Error != null)
             {
                 DevExpress.XtraEditors.XtraMessageBox.Show("Error Occured - " + e.Error.Message,
@@ -121,6 +119,8 @@ namespace ElviZo
                                      MessageBoxIcon.Error);
                 return;
             }
+            // Response is set only by the worker, so this runs after the enquiry returns; if the
+            // worker was cancelled, Response may still be null and this line throws.
             if (Response[0].ToString() == "OK")
             {
                 // All three icons start as not-OK and only a matching productId flips one to OK,
